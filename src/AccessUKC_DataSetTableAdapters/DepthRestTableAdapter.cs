@@ -1,0 +1,9 @@
+namespace WpfAppTest.AccessUKC_DataSetTableAdapters
+{
+    public class DepthRestTableAdapter
+    {
+        public DepthRestTableAdapter()
+        { 
+        }
+    }
+}
