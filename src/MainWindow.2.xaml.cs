@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.Collections.ObjectModel;
 using WpfAppTest.Util;
 using WpfAppTest.Commands;
-using WpfAppTest.Config;
 using WpfAppTest.App_Data.UKCTableAdapters;
 using System.Data;
 using WpfAppTest.App_Data;

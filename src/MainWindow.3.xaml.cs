@@ -24,6 +24,7 @@ using MenuItem = System.Windows.Controls.MenuItem;
 using MessageBox = Microsoft.Windows.Controls.MessageBox;
 using TextBox = System.Windows.Controls.TextBox;
 using Window = System.Windows.Window;
+using UKCTableAdapters = WpfAppTest.App_Data.UKCTableAdapters;
 
 #endregion
 

@@ -13,18 +13,12 @@ using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using Microsoft.Win32;
 
-using WpfAppTest.Calc;
 
 
-using WpfAppTest.DrawUtils;
-using WpfAppTest.Filter;
 using WpfAppTest.Util;
 using PdfSharp.Drawing;
 using System.Windows.Documents;
-using WpfAppTest.UserReferences;
-using WpfAppTest.ADO.Layer.GenericAccess;
 using WpfAppTest.App_Data;
-using WpfAppTest.App_Data.UKCBackupTableAdapters;
 using Microsoft.Windows.Controls;
 using UKCTableAdapters = WpfAppTest.App_Data.UKCTableAdapters;
 

@@ -9,17 +9,14 @@ namespace WpfAppTest
     using WpfAppTest.Util;
 
 
-    using WpfAppTest.PDFUtil;
     using System.Security.Cryptography;
     using System.Security;
     using System.Windows.Controls.DataVisualization;
 
 
     using System.Security.Principal;
-    using WpfAppTest.Simulation;
     using System.Windows.Media.Media3D;
     using Microsoft.Windows.Controls;
-    using WpfAppTest.UC;
 
     /// <summary>
     /// Interaction logic for MainWindow.xaml

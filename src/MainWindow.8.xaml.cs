@@ -18,14 +18,6 @@ using System.Windows.Controls.DataVisualization.Charting.Primitives;
 using System.Globalization;
 using WpfAppTest;
 using WpfAppTest.Util;
-using WpfAppTest.UI.BackEnd.UIIO;
-using WpfAppTest.UI.BackEnd.Model.entity.voyageplan;
-using WpfAppTest.UI.BackEnd.Model.dao.voyageplan;
-using WpfAppTest.UI.BackEnd.Model.dao.voyageplan.impl;
-using WpfAppTest.UI.BackEnd.Model.dao.ukc;
-using WpfAppTest.UI.BackEnd.Model.entity.ukc;
-using WpfAppTest.UI.BackEnd.Model.entity.search;
-using WpfAppTest.UI.BackEnd.Model.dao.ukc.impl;
 
 namespace WpfAppTest
 {

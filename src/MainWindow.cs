@@ -5,23 +5,16 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using WpfAppTest.ServScreen;
 using WpfAppTest.Util;
-using WpfAppTest.Repository;
-using WpfAppTest.DataAccess;
-using WpfAppTest.UkcData;
 using System.Net.NetworkInformation;
 using System.Data.SqlServerCe;
-using WpfAppTest.DbUpdater;
 using WpfAppTest;
 
 
-using WpfAppTest.WebReference;
 using System.Windows.Input.StylusPlugIns;
 using System.Net.Cache;
 using System.Net.Sockets;
 using System.Timers;
-using WpfAppTest.XMLDatabase;
 
 using System.Windows.Resources;
 

@@ -15,6 +15,7 @@ using System.Threading;
 using Microsoft.Windows.Controls;
 using WpfAppTest.Util;
 using WpfAppTest.App_Data;
+using UKCTableAdapters = WpfAppTest.App_Data.UKCTableAdapters;
 
 namespace WpfAppTest
 {
