@@ -369,8 +369,10 @@ namespace WpfAppTest
 
                     actWindow.ShowDialog();
                     // The activation dialog is modal, so shutdown is requested only after it
-                    // closes; the constructor still runs to the end after this call.
+                    // closes; the constructor stops here, so the ini loaded before the
+                    // activation is not saved over the activated one.
                     System.Windows.Application.Current.Shutdown();
+                    return;
                 }
                 catch (Exception ex)
                 {                    
