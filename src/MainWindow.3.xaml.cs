@@ -238,7 +238,7 @@ namespace WpfAppTest {
                     debugStep++;
                     // Opens the PDF with whatever program the system associates with the file
                     // type.
-                    Process.Start(fileName);
+                    Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true });
                     debugStep++;
                 }
 
@@ -252,7 +252,7 @@ namespace WpfAppTest {
         }
 
         private void btnShowManual_Click(object sender, RoutedEventArgs e) {
-            Process.Start("Documents\\manual.pdf");
+            Process.Start(new ProcessStartInfo("Documents\\manual.pdf") { UseShellExecute = true });
         }
 
         private void btnExit_Click(object sender, RoutedEventArgs e) {

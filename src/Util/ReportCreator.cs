@@ -69,9 +69,9 @@ namespace WpfAppTest.Util
 
             XGraphics gfx = XGraphics.FromPdfPage(mypage);
             
-            XFont fontTitle = new XFont("Tahoma", 32, XFontStyle.Bold);
-		    XFont fontTitleSub = new XFont("Tahoma", 16, XFontStyle.Bold);
-            XFont fontContent = new XFont("Tahoma", 12, XFontStyle.Regular);
+            XFont fontTitle = new XFont("Tahoma", 32, XFontStyleEx.Bold);
+		    XFont fontTitleSub = new XFont("Tahoma", 16, XFontStyleEx.Bold);
+            XFont fontContent = new XFont("Tahoma", 12, XFontStyleEx.Regular);
 
             XTextFormatter tf = new XTextFormatter(gfx);
 
@@ -176,11 +176,11 @@ namespace WpfAppTest.Util
             
             try
             {
-                XFont fontTitleSiderMenu = new XFont("Tahoma", 8, XFontStyle.Regular);
-                XFont fontTitleBold = new XFont("Tahoma", 8, XFontStyle.Bold);
-                XFont fontAuthors = new XFont("Tahoma", 6, XFontStyle.Regular);
-                XFont fontComments = new XFont("Tahoma", 6, XFontStyle.Italic);
-                XFont fontSubTitle = new XFont("Tahoma", 8, XFontStyle.Bold);
+                XFont fontTitleSiderMenu = new XFont("Tahoma", 8, XFontStyleEx.Regular);
+                XFont fontTitleBold = new XFont("Tahoma", 8, XFontStyleEx.Bold);
+                XFont fontAuthors = new XFont("Tahoma", 6, XFontStyleEx.Regular);
+                XFont fontComments = new XFont("Tahoma", 6, XFontStyleEx.Italic);
+                XFont fontSubTitle = new XFont("Tahoma", 8, XFontStyleEx.Bold);
 
 
                 
@@ -200,7 +200,7 @@ namespace WpfAppTest.Util
                         
                         
 
-                        XFont fontMainTitle = new XFont("Tahoma", 12, XFontStyle.Bold);
+                        XFont fontMainTitle = new XFont("Tahoma", 12, XFontStyleEx.Bold);
 
                         // The decimal separator passed to RightAlignTheNumber for most numeric
                         // fields.
@@ -1203,7 +1203,7 @@ namespace WpfAppTest.Util
                  // Voyage route
                 dHeightDisplacement += (dHeightDispalcementConstant);
                 XRect ShipVoyageInfoVoyageRouteTitle = new XRect(leftsidePos, topSidePos + FrontPagetImage.PixelHeight + dHeightDisplacement, 100, dFieldHeight);
-                XFont fontContentV = new XFont("Tahoma", 12, XFontStyle.Bold);
+                XFont fontContentV = new XFont("Tahoma", 12, XFontStyleEx.Bold);
                 tf.DrawString("Voyage Route ", fontContentV, mySoldBrush, ShipVoyageInfoVoyageRouteTitle, XStringFormats.TopLeft);
                 XRect ShipVoyageInfoVoyageRouteValue = new XRect(leftsidePos + 100, topSidePos + FrontPagetImage.PixelHeight + dHeightDisplacement, (FrontPagetImage.PixelWidth - 100), dFieldHeight);
                 string VoyageRoute = VoyageRouteDataTab.Rows[0]["VoyageRoute"].ToString();
@@ -1264,7 +1264,7 @@ namespace WpfAppTest.Util
             XGraphics gfx = XGraphics.FromPdfPage(page);
             XTextFormatter tf = new XTextFormatter(gfx);
 
-            XFont fonttitle = new XFont("Tahoma", 10, XFontStyle.Regular);
+            XFont fonttitle = new XFont("Tahoma", 10, XFontStyleEx.Regular);
 
             XRect UKCCriticalAreaTitle = new XRect(50, 50, page.Width - 100, dFieldHeight);
             gfx.DrawRectangle(XBrushes.White, UKCCriticalAreaTitle);
@@ -1425,7 +1425,7 @@ namespace WpfAppTest.Util
             try
             {
                
-                XFont footerFont = new XFont("Tahoma", 10, XFontStyle.Regular);
+                XFont footerFont = new XFont("Tahoma", 10, XFontStyleEx.Regular);
                 XTextFormatter tf = new XTextFormatter(gfx);
                 XSolidBrush mySoldBrush = new XSolidBrush(XColor.FromCmyk(140, 155, 120, 0));
 

@@ -1,0 +1,9 @@
+namespace WpfAppTest.Util
+{
+    /// <summary>
+    /// Base of the report creators.
+    /// </summary>
+    abstract class ReportCreatorBase
+    {
+    }
+}
