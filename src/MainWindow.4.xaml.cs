@@ -434,9 +434,9 @@ namespace WpfAppTest
             {
                 try
                 {
-                    // The route name is read from _dtVoyageRoutes by the grid's selected index,
-                    // which assumes both hold rows in the same order.
-                    string routeName = _dtVoyageRoutes.Rows[DgVoyageRoutes.SelectedIndex]["VoyageRoute"].ToString(); 
+                    // The route name is read from the row the grid shows, which may be a search
+                    // result.
+                    string routeName = ((DataRowView)DgVoyageRoutes.SelectedItem)["VoyageRoute"].ToString(); 
                     if (Microsoft.Windows.Controls.MessageBox.Show("Please confirm that you want to copy " + routeName + " Voyage Route.", "UKC Manager", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Information, System.Windows.MessageBoxResult.Yes) == System.Windows.MessageBoxResult.Yes)
                     {
                         DataRowView viewRow = (DataRowView)DgVoyageRoutes.Items.GetItemAt(DgVoyageRoutes.SelectedIndex);
@@ -784,9 +784,8 @@ namespace WpfAppTest
                             if (voyageRouteIDToBeCopied == addedVoyageRouteID)
                             {
                                 // Copying within the same route ranks the copy after the existing
-                                // ones; the rank is read for SelectedVoyageRouteID, which must be
-                                // that same route, and .Value throws when no rank exists.
-                                short maxRank = voyageRouteConditionTableAdapterInsert.GetMaxRankForVoyageRouteID(SelectedVoyageRouteID).Value;
+                                // ones of the route copied to; .Value throws when no rank exists.
+                                short maxRank = voyageRouteConditionTableAdapterInsert.GetMaxRankForVoyageRouteID(addedVoyageRouteID).Value;
                                 voyageRouteConditionTableAdapterInsert.Insert(addedVoyageRouteID, int.Parse(maxId), voyageRouteConditionByConditionIdTable.Rows[0]["Condition"].ToString(), "Copy Of " + voyageRouteConditionByConditionIdTable.Rows[0]["ConditionPrettyname"].ToString(), (short)(maxRank + 1));
                             }
                             else
@@ -817,9 +816,9 @@ namespace WpfAppTest
         {
             if (DgVoyageRoutes.SelectedIndex > -1)
             {
-                // As in copy, the name comes from _dtVoyageRoutes by grid index, while the row to
+                // As in copy, the name comes from the row the grid shows, while the row to
                 // delete is found by SelectedVoyageRouteID.
-                string routeName = _dtVoyageRoutes.Rows[DgVoyageRoutes.SelectedIndex]["VoyageRoute"].ToString();
+                string routeName = ((DataRowView)DgVoyageRoutes.SelectedItem)["VoyageRoute"].ToString();
                 if (Microsoft.Windows.Controls.MessageBox.Show("Please confirm that you want to delete " + routeName + " Voyage Route.", "UKC Manager", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Information, System.Windows.MessageBoxResult.Yes) == System.Windows.MessageBoxResult.Yes)
                 {
                     // The route is soft deleted by setting DeletedDate, then saved;

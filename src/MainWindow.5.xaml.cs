@@ -691,14 +691,13 @@ namespace WpfAppTest
 
                     if (SelectedVoyageRouteRowIndex > -1)
                     {
-                        // The grid index is used directly as a row index in myDataSet.VoyageRoute.
-                        // This is correct only while the grid shows that table in the same,
-                        // unsorted order.
-                        int voyageRouteID = int.Parse(myDataSet.VoyageRoute.Rows[SelectedVoyageRouteRowIndex]["VoyageRouteID"].ToString());
+                        // The route is read from the row the grid shows, which may be a search
+                        // result rather than myDataSet.VoyageRoute.
+                        int voyageRouteID = int.Parse(selectedDataRowView.Row["VoyageRouteID"].ToString());
 
                         SelectedVoyageRouteID = voyageRouteID;
-                        SelectedVoyageRouteName = myDataSet.VoyageRoute.Rows[SelectedVoyageRouteRowIndex]["VoyageRoute"].ToString();
-                        SelectedRoutesShipName = myDataSet.VoyageRoute.Rows[SelectedVoyageRouteRowIndex]["ShipName"].ToString();
+                        SelectedVoyageRouteName = selectedDataRowView.Row["VoyageRoute"].ToString();
+                        SelectedRoutesShipName = selectedDataRowView.Row["ShipName"].ToString();
 
                         RenderVoyageRoutesConditionsByRouteID(voyageRouteID);
                     }

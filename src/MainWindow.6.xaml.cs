@@ -123,12 +123,6 @@ namespace WpfAppTest {
 
 			row.Location = UkcLocation.Text;
 
-			// If the MaxDraught label holds a whole number, it replaces the flag value 1 set by
-			// the MaxDraughtOpt branch above.
-			long dMaxDraught;
-			if (long.TryParse(MaxDraught.Content.ToString(), out dMaxDraught)) {
-				row.MaxDraught = dMaxDraught;
-			}
 			row.MaxDraughtRes = MaxDraughtRes.Text;
 
 			double dMDHtide;
@@ -422,12 +416,6 @@ namespace WpfAppTest {
 				row.Location = UkcLocation.Text;
 
 
-				long dMaxDraught;
-				if (long.TryParse(MaxDraught.Content.ToString(), out dMaxDraught)) {
-					row.MaxDraught = (long)dMaxDraught;
-				} else {
-					row.SetMaxDraughtNull();
-				}
 				// A leading colon in the result text is dropped before saving, for example ":12.5"
 				// is stored as "12.5". The add path stores the text as is.
 				if (!MaxDraughtRes.Text.Equals("") && MaxDraughtRes.Text.StartsWith(":")) {

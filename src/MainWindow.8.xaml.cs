@@ -571,9 +571,8 @@ namespace WpfAppTest
                 }
                 UpdateRank(current_rank, current_ConditionId, next_rank, next_conditionId);
                 RenderVoyageRoutesConditionsByRouteID(SelectedVoyageRouteID);
-                // The selection is set from the rank value, not the row index, so it follows the
-                // moved row only when ranks match row positions after re-rendering.
-                DgUkcRouteConditions.SelectedIndex = next_rank;
+                // The selection follows the moved row to the position it swapped into.
+                DgUkcRouteConditions.SelectedIndex = (current_Index + 1) % myDataSet.VoyageRouteCondition.Rows.Count;
                 MoveFocus();
             }
         }
@@ -606,8 +605,8 @@ namespace WpfAppTest
                     }
                     UpdateRank(current_rank, current_ConditionId, pre_rank, pre_conditionId);
                     RenderVoyageRoutesConditionsByRouteID(SelectedVoyageRouteID);
-                    // As in RankDown, the selection index is taken from the rank value.
-                    DgUkcRouteConditions.SelectedIndex = pre_rank;
+                    // As in RankDown, the selection follows the moved row.
+                    DgUkcRouteConditions.SelectedIndex = (current_Index + myDataSet.VoyageRouteCondition.Rows.Count - 1) % myDataSet.VoyageRouteCondition.Rows.Count;
                     MoveFocus();
                 }
             }
