@@ -157,6 +157,15 @@ namespace WpfAppTest
             NumberOfReportsAndSavedGraf(strSourceFolder, 
                 out CreatedPDFReport, out SavedGraphCount);
 
+            //Setting oldAccess connectionString
+            string strAccessProvider = ConfigurationManager.AppSettings["AccessProvider"].ToString();
+            string strAccessConnectionString = strAccessProvider + ";Data Source=\"" + lbPathTo2008VerValue.Content + "\"";
+            // The Access connection string is stored in the application settings under
+            // OLD_UKC_DBConnectionString and saved before the rows are counted and any worker
+            // starts, since the Access table adapters read it.
+            Properties.Settings.Default["OLD_UKC_DBConnectionString"] = strAccessConnectionString;
+            Properties.Settings.Default.Save();
+
             TotalNumberOfRows(out VoyageRouteRowsCount,
                 out VoyageRouteConditionRowsCount,
                 out DepthRestrictedRowsCount);
@@ -183,16 +192,6 @@ namespace WpfAppTest
                 // check, so a missing file only produces the message at the end of this method.
                 if (fi.Exists) 
                 {
-                    //Trying to set connectionstring
-                    //Setting oldAccess connectionString
-                    string strAccessProvider = ConfigurationManager.AppSettings["AccessProvider"].ToString();
-                    string strAccessConnectionString = strAccessProvider + ";Data Source=\"" + lbPathTo2008VerValue.Content + "\"";
-                    // The Access connection string is stored in the application settings under
-                    // OLD_UKC_DBConnectionString and saved before any worker starts. The Access
-                    // table adapters created inside the workers run after this point.
-                    Properties.Settings.Default["OLD_UKC_DBConnectionString"] = strAccessConnectionString;
-                    Properties.Settings.Default.Save();
-
                     //Porting and showing the progress of VoyageRouteCondition
                     bgWorkerVRC = new BackgroundWorker();
                     bgWorkerVRC.WorkerReportsProgress = true;
