@@ -933,7 +933,8 @@ namespace WpfAppTest.App_Data
             }
         }
 
-        // A voyage route; deleted routes keep their row with DeletedDate set.
+        // A voyage route; deleted routes keep their row with DeletedDate set. The route grid shows
+        // the columns in this order, and a new route opens column 2, its name, for editing.
         public class VoyageRouteDataTable : TypedTableBase<VoyageRouteRow>
         {
             public VoyageRouteDataTable()
@@ -946,6 +947,7 @@ namespace WpfAppTest.App_Data
                 key.AllowDBNull = false;
                 PrimaryKey = new DataColumn[] { key };
                 Columns.Add("ShipName", typeof(string));
+                Columns.Add("VoyageRoute", typeof(string));
                 Columns.Add("IMONumber", typeof(string));
                 Columns.Add("CallSign", typeof(string));
                 Columns.Add("PortOfDeparture", typeof(string));
@@ -956,7 +958,6 @@ namespace WpfAppTest.App_Data
                 Columns.Add("PosOfArrival", typeof(string));
                 Columns.Add("NoOfCritivalAreas", typeof(short));
                 Columns.Add("ShipType", typeof(string));
-                Columns.Add("VoyageRoute", typeof(string));
                 Columns.Add("LastUpdated", typeof(DateTime));
                 Columns.Add("DeletedDate", typeof(DateTime));
             }
@@ -1006,6 +1007,12 @@ namespace WpfAppTest.App_Data
                 set { this["ShipName"] = value; }
             }
 
+            public string VoyageRoute
+            {
+                get { return Value<string>(this, "VoyageRoute"); }
+                set { this["VoyageRoute"] = value; }
+            }
+
             public string IMONumber
             {
                 get { return Value<string>(this, "IMONumber"); }
@@ -1034,12 +1041,6 @@ namespace WpfAppTest.App_Data
             {
                 get { return Value<string>(this, "ShipType"); }
                 set { this["ShipType"] = value; }
-            }
-
-            public string VoyageRoute
-            {
-                get { return Value<string>(this, "VoyageRoute"); }
-                set { this["VoyageRoute"] = value; }
             }
 
             public DateTime LastUpdated
