@@ -1,8 +1,12 @@
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.DataVisualization.Charting;
+using System.Windows.Data;
+using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
+using WpfAppTest.Commands;
 using ToolkitControls = Microsoft.Windows.Controls;
 
 namespace WpfAppTest
@@ -147,8 +151,18 @@ namespace WpfAppTest
             CBoxStyle = Named<ComboBox>("CBoxStyle");
             StyleDay = Named<ComboBoxItem>("StyleDay");
             StyleNight = Named<ComboBoxItem>("StyleNight");
+            // The style handlers go by the item names, StyleDay and StyleNight; the content is
+            // only the caption.
+            StyleDay.Content = "Day";
+            StyleNight.Content = "Night";
             AddItems(CBoxStyle, StyleDay, StyleNight);
             CbSkipStartUp = Named<CheckBox>("CbSkipStartUp");
+
+            BtnExit.Content = "Exit";
+            BtnShowManual.Content = "Manual";
+            BtnPrintUkcReport.Content = "Print UKC report";
+            BtnAboutUs.Content = "About us";
+            CbSkipStartUp.Content = "Skip start up";
 
             ErrorBoxGrid = Named<Grid>("ErrorBoxGrid");
             ErrorBoxBorder = Named<Border>("ErrorBoxBorder");
@@ -159,6 +173,9 @@ namespace WpfAppTest
 
             AddChildren(root, TabControl1, BtnExit, BtnShowManual, BtnPrintUkcReport, BtnAboutUs, CBoxStyle,
                         CbSkipStartUp, ErrorBoxGrid);
+            // The tab control's row takes the height the Auto rows below it leave, so the buttons,
+            // the style combo, the check box and the error box stay inside the window.
+            root.RowDefinitions[0].Height = new GridLength(1, GridUnitType.Star);
 
             BtnExit.Click += btnExit_Click;
             BtnShowManual.Click += btnShowManual_Click;
@@ -225,6 +242,45 @@ namespace WpfAppTest
             ULCC = Named<ComboBoxItem>("ULCC");
             VLCC = Named<ComboBoxItem>("VLCC");
             VLOC = Named<ComboBoxItem>("VLOC");
+            // The content is the ship type that is saved and matched again on load, so every item
+            // has one; NotSelected's empty text matches an empty saved type.
+            NotSelected.Content = "";
+            Aframax.Content = "Aframax";
+            BulkCarrier.Content = "Bulk Carrier";
+            Capesize.Content = "Capesize";
+            CarCarrier.Content = "Car Carrier";
+            CementCarrier.Content = "Cement Carrier";
+            ChemicalCarrier.Content = "Chemical Carrier";
+            ContainerShip.Content = "Container Ship";
+            CruiseShip.Content = "Cruise Ship";
+            Ferry.Content = "Ferry";
+            Fleximax.Content = "Fleximax";
+            Freighter.Content = "Freighter";
+            Gascarrier.Content = "Gas Carrier";
+            GeneralCargo.Content = "General Cargo";
+            Handymax.Content = "Handymax";
+            Handysize.Content = "Handysize";
+            LnGtanker.Content = "LNG Tanker";
+            LpGtanker.Content = "LPG Tanker";
+            Navalship.Content = "Naval Ship";
+            OboCarrier.Content = "OBO Carrier";
+            OpenHatch.Content = "Open Hatch";
+            Panamax.Content = "Panamax";
+            PassengerShip.Content = "Passenger Ship";
+            PCC.Content = "PCC";
+            PCTC.Content = "PCTC";
+            PostPanamax.Content = "Post Panamax";
+            ProductCarrier.Content = "Product Carrier";
+            ProductTanker.Content = "Product Tanker";
+            Reefer.Content = "Reefer";
+            RORO.Content = "RORO";
+            Seawaymax.Content = "Seawaymax";
+            ShuttleTanker.Content = "Shuttle Tanker";
+            Suezmax.Content = "Suezmax";
+            Tanker.Content = "Tanker";
+            ULCC.Content = "ULCC";
+            VLCC.Content = "VLCC";
+            VLOC.Content = "VLOC";
             // NotSelected is added first so it sits at index 0, ahead of the ship types.
             AddItems(cbDefaultShipType, NotSelected, Aframax, BulkCarrier, Capesize, CarCarrier, CementCarrier,
                      ChemicalCarrier, ContainerShip, CruiseShip, Ferry, Fleximax, Freighter, Gascarrier, GeneralCargo,
@@ -237,6 +293,15 @@ namespace WpfAppTest
             LbServiceSpeed = Named<Label>("LbServiceSpeed");
             TbDefaultShipServiceSpeed = Named<TextBox>("TbDefaultShipServiceSpeed");
 
+            LbShipName.Content = "Ship name";
+            LbImoNo.Content = "IMO no.";
+            LbCallSign.Content = "Call sign";
+            LbShipType.Content = "Ship type";
+            LbMmsiNo.Content = "MMSI no.";
+            LbShipLength.Content = "Ship length [m]";
+            LbShipBreadth.Content = "Ship breadth [m]";
+            LbServiceSpeed.Content = "Service speed [kts]";
+
             AddChildren(ShipDataGrid, LbShipName, TbDefaultShipName, LbImoNo, TbDefaultShipImoNumber, LbCallSign,
                         TbDefaultShipCallSign, LbShipType, LbMmsiNo, LbShipLength, TbDefaultShipLength,
                         TbDefaultShipMmisNumber, cbDefaultShipType, LbShipBreadth, TbDefaultShipBreadth, LbServiceSpeed,
@@ -248,6 +313,9 @@ namespace WpfAppTest
             Label25 = Named<Label>("Label25");
             MediaElement1 = Named<MediaElement>("MediaElement1");
             BtnSaveShipInfo = Named<Button>("BtnSaveShipInfo");
+            StartUp.Header = "Start up";
+            GbGeneralInfo.Header = "General info";
+            BtnSaveShipInfo.Content = "Save ship info";
 
             AddChildren(Grid4, GbGeneralInfo, Label23, Label24, Label25, MediaElement1, BtnSaveShipInfo);
             // Canvas4 does not size or stretch its child, so Grid4 keeps its own size inside it.
@@ -278,6 +346,20 @@ namespace WpfAppTest
             BtnClearSearch = Named<Button>("BtnClearSearch");
             BtnCancelAddRoute = Named<Button>("BtnCancelAddRoute");
 
+            TabItemRoutes.Header = "Routes";
+            GrpBoxVoyageRoute.Header = "Voyage routes";
+            BtnAddRoute.Content = "Add route";
+            BtnCopyRoute.Content = "Copy route";
+            BtnDeleteRoute.Content = "Delete route";
+            BtnSaveArea.Content = "Save area";
+            BtnSearchForRoutes.Content = "Search routes";
+            BtnSaveVoyageRoutesChanges.Content = "Save route changes";
+            BtnClearSearch.Content = "Clear search";
+            BtnCancelAddRoute.Content = "Cancel add route";
+            // The grid sits in an Auto row, so a height limit makes it scroll its rows instead of
+            // pushing the buttons and the area group box out of the tab.
+            DgVoyageRoutes.MaxHeight = 200;
+
             Grid voyageRouteGrid = new Grid();
             AddChildren(voyageRouteGrid, DgVoyageRoutes, BtnAddRoute, BtnCopyRoute, BtnDeleteRoute, BtnSaveArea,
                         TbSearchForRoutes, BtnSearchForRoutes, BtnSaveVoyageRoutesChanges, BtnClearSearch,
@@ -296,6 +378,19 @@ namespace WpfAppTest
             BtnRankUp = Named<Button>("BtnRankUp");
             BtnRankDown = Named<Button>("BtnRankDown");
             BtnReverseRank = Named<Button>("BtnReverseRank");
+
+            GrpBoxUkcCriticalArea.Header = "UKC critical areas";
+            BtnAddArea.Content = "Add area";
+            BtnEditArea.Content = "Edit area";
+            BtnCopyArea.Content = "Copy area";
+            BtnDeleteArea.Content = "Delete area";
+            SearchForArea.Content = "Search areas";
+            BtnClearVoyageRouteConditionSearchResult.Content = "Clear search";
+            BtnRankUp.Content = "Rank up";
+            BtnRankDown.Content = "Rank down";
+            BtnReverseRank.Content = "Reverse rank";
+            // Same height limit as the route grid.
+            DgUkcRouteConditions.MaxHeight = 200;
 
             Grid criticalAreaGrid = new Grid();
             AddChildren(criticalAreaGrid, DgUkcRouteConditions, BtnAddArea, BtnEditArea, BtnCopyArea, BtnDeleteArea,
@@ -351,6 +446,14 @@ namespace WpfAppTest
             BtnSaveUkcCriticalArea = Named<Button>("BtnSaveUkcCriticalArea");
             TextBox1 = Named<TextBox>("TextBox1");
 
+            tabItemUKC_CriticalArea.Header = "UKC critical area";
+            LbSafetyMargin.Content = "Safety margin [m]";
+            BtnShowCalc.Content = "Show calculation";
+            CATZOC.Content = "CATZOC";
+            BtnExitArea.Content = "Exit area";
+            LbApprover.Content = "Approver";
+            BtnSaveUkcCriticalArea.Content = "Save critical area";
+
             // The four sub-tab builders assign the TabItem fields used by AddItems below, so they
             // must run before it.
             TabControl2 = Named<TabControl>("TabControl2");
@@ -363,6 +466,12 @@ namespace WpfAppTest
             ShowNextPaneButton = Named<Button>("ShowNextPaneButton");
             ShowPreviouslyPaneButton = Named<Button>("ShowPreviouslyPaneButton");
             RichBoxComment = Named<RichTextBox>("RichBoxComment");
+            // The window's command bindings run these commands: they step TabControl2 to the next
+            // or previous sub-tab.
+            ShowNextPaneButton.Content = "Next";
+            ShowNextPaneButton.Command = UKC_Commands.ShowNextPaneRoutedCommand;
+            ShowPreviouslyPaneButton.Content = "Previous";
+            ShowPreviouslyPaneButton.Command = UKC_Commands.ShowPrevioslyPaneSelected;
 
             // TabControl2 is a child of gridTop, so the sub-tabs and the field pages share this
             // tab's canvas.
@@ -375,8 +484,30 @@ namespace WpfAppTest
             // The route tree is the expander's only content, and it is shown or hidden as the
             // expander collapses or expands.
             ExpanderUKCTab.Content = RouteTreeView1;
+            // The expander starts collapsed; its handlers change this header when it is toggled.
+            ExpanderUKCTab.Header = "Show other UKC Routes";
+
+            // The tree lists the routes in rootVoyageRoutes of the window's DataContext, set when
+            // the routes are loaded, and under each route the names of its critical areas.
+            // Clicking an area name opens that area.
+            FrameworkElementFactory routeName = new FrameworkElementFactory(typeof(TextBlock));
+            routeName.SetBinding(TextBlock.TextProperty, new Binding("Name"));
+            FrameworkElementFactory areaName = new FrameworkElementFactory(typeof(TextBlock));
+            areaName.SetBinding(TextBlock.TextProperty, new Binding("Name"));
+            areaName.AddHandler(UIElement.MouseLeftButtonUpEvent,
+                                new MouseButtonEventHandler(UIElement_OnMouseLeftButtonUp));
+            RouteTreeView1.ItemTemplate = new HierarchicalDataTemplate
+            {
+                ItemsSource = new Binding("CriticalAreas"),
+                VisualTree = routeName,
+                ItemTemplate = new DataTemplate { VisualTree = areaName }
+            };
+            RouteTreeView1.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("rootVoyageRoutes"));
 
             AddChildren(Canvas1, gridTop, ExpanderUKCTab);
+            // gridTop sits at the canvas origin; the expander is placed just right of it, so the
+            // expanded tree does not cover the area fields.
+            ExpanderUKCTab.SetBinding(Canvas.LeftProperty, new Binding("ActualWidth") { Source = gridTop });
             tabItemUKC_CriticalArea.Content = Canvas1;
 
             K.TextChanged += K_TextChanged;
@@ -404,6 +535,7 @@ namespace WpfAppTest
             Label21 = Named<Label>("Label21");
             KtMM = Named<TextBox>("KtMM");
             Label26 = Named<Label>("Label26");
+            TabShipStaticData.Header = "Ship static data";
 
             AddChildren(GridShipStaticData, Label1, LBP, label2, B2, Label3, SS, Label30, Label43, Label44, Label21,
                         KtMM, Label26);
@@ -462,6 +594,10 @@ namespace WpfAppTest
             Label35 = Named<Label>("Label35");
             Label36 = Named<Label>("Label36");
             Label37 = Named<Label>("Label37");
+            TabShipDynamicData.Header = "Ship dynamic data";
+            LabelDraughtAtMidShip.Content = "Draught at midship";
+            TurnPort.Content = "Turn to port";
+            TurnStarboard.Content = "Turn to starboard";
 
             AddChildren(GridShipDynamicData, label4, TF, LabelDraughtAtMidShip, TM, Label5, TA, Label6, CB, Label7, VCG,
                         Label8, VCB, Label9, GM, TurnPort, Label28, Label29, Label31, Label38, Label45, Label46, Label0,
@@ -496,6 +632,10 @@ namespace WpfAppTest
             Canal = Named<ComboBoxItem>("Canal");
             Channel = Named<ComboBoxItem>("Channel");
             DepthRestricted = Named<ComboBoxItem>("DepthRestricted");
+            // The content is the area type that the code compares, saves and reads back.
+            Canal.Content = "Canal";
+            Channel.Content = "Channel";
+            DepthRestricted.Content = "Depth Restricted";
             // Item order sets the indexes: Canal is 0, Channel 1 and DepthRestricted 2.
             AddItems(ComboCondition, Canal, Channel, DepthRestricted);
             Label10 = Named<Label>("Label10");
@@ -521,6 +661,18 @@ namespace WpfAppTest
             ImgCanal = Named<Image>("ImgCanal");
             ImgChannel = Named<Image>("ImgChannel");
             ImgDepthRestricted = Named<Image>("ImgDepthRestricted");
+
+            TabTopographicalData.Header = "Topographical data";
+            LbChartedDepth.Content = "Charted depth";
+            ChannelWidth.Content = "Channel width";
+            CanalWidth.Content = "Canal width";
+            LbSepHourMin.Content = ":";
+            BtnInCrease.Content = "+";
+            BtnDecrease.Content = "-";
+            LbSeaWaterDensity.Content = "Sea water density";
+            LbSeaWaterDensityUnit.Content = "[kg/m3]";
+            LbChartedDepthUnit.Content = "[m]";
+            LbCanalChannelWidthUnit.Content = "[m]";
 
             AddChildren(GridTopographical, Label16, UkcLocation, Label17, ComboCondition, Label10, DateEntry,
                         LbChartedDepth, H, ChannelWidth, CanalWidth, W_Channel, W_Canal, TbHour, TbMinutte,
@@ -551,6 +703,9 @@ namespace WpfAppTest
             GivenHeightOfTideOpt = Named<RadioButton>("GivenHeightOfTideOpt");
             HTide = Named<TextBox>("HTide");
             HeightOfTideSteeringSpeedOpt = Named<RadioButton>("HeightOfTideSteeringSpeedOpt");
+            TabUkcCalcOption.Header = "UKC calculation option";
+            GivenHeightOfTideOpt.Content = "Given height of tide";
+            HeightOfTideSteeringSpeedOpt.Content = "Required height of tide at speed";
 
             Nspeed = Named<ComboBox>("Nspeed");
             ItemMiRequiredHeight0 = Named<ComboBoxItem>("ItemMiRequiredHeight0");
@@ -575,8 +730,10 @@ namespace WpfAppTest
                      ItemMiRequiredHeight4, ItemMiRequiredHeight5, ItemMiRequiredHeight6, ItemMiRequiredHeight7,
                      ItemMiRequiredHeight8, ItemMiRequiredHeight9, ItemMiRequiredHeight10, ItemMiRequiredHeight11,
                      ItemMiRequiredHeight12, ItemMiRequiredHeight13, ItemMiRequiredHeight14, ItemMiRequiredHeight15);
+            SetSpeedContents(Nspeed);
 
             MaxDraughtOpt = Named<RadioButton>("MaxDraughtOpt");
+            MaxDraughtOpt.Content = "Max. permitted draught";
 
             MDSpeed = Named<ComboBox>("MDSpeed");
             ItemMaxPermitDraught0 = Named<ComboBoxItem>("ItemMaxPermitDraught0");
@@ -600,6 +757,7 @@ namespace WpfAppTest
                      ItemMaxPermitDraught4, ItemMaxPermitDraught5, ItemMaxPermitDraught6, ItemMaxPermitDraught7,
                      ItemMaxPermitDraught8, ItemMaxPermitDraught9, ItemMaxPermitDraught10, ItemMaxPermitDraught11,
                      ItemMaxPermitDraught12, ItemMaxPermitDraught13, ItemMaxPermitDraught14, ItemMaxPermitDraught15);
+            SetSpeedContents(MDSpeed);
 
             MDHtide = Named<TextBox>("MDHtide");
             Label22 = Named<Label>("Label22");
@@ -626,6 +784,7 @@ namespace WpfAppTest
             // The header is a TextBlock rather than a string, so the results tab title can be
             // changed through TabResultTitle.
             TabItemResults.Header = TabResultTitle;
+            TabResultTitle.Text = "Results";
 
             CanvasTAbItemResult = Named<Canvas>("CanvasTAbItemResult");
             grid2 = Named<Grid>("grid2");
@@ -634,6 +793,10 @@ namespace WpfAppTest
             BtnValidity = Named<Button>("BtnValidity");
             BtnBackToArea = Named<Button>("BtnBackToArea");
             BtnConfirmAndSaveResult = Named<Button>("BtnConfirmAndSaveResult");
+            BtnPrintPage.Content = "Print page";
+            BtnValidity.Content = "Validity";
+            BtnBackToArea.Content = "Back to area";
+            BtnConfirmAndSaveResult.Content = "Confirm and save result";
 
             GrpBoxInputData = Named<GroupBox>("GrpBoxInputData");
             lbH = Named<Label>("lbH");
@@ -660,6 +823,14 @@ namespace WpfAppTest
             SWDPrompt = Named<Label>("SWDPrompt");
             label20 = Named<Label>("label20");
             separator1 = Named<Separator>("separator1");
+            GrpBoxInputData.Header = "Input data";
+            lbH.Content = "Charted depth";
+            LbHTide.Content = "Height of tide";
+            LbK.Content = "Safety margin";
+            LbAuthor.Content = "Author";
+            LbShipNameInputData.Content = "Ship name";
+            LbBreadthMoulded.Content = "Breadth moulded";
+            LbTMaxPrompt.Content = "Max. draught";
 
             // These labels sit in an unnamed grid, so they can only be reached through their own
             // fields or by name, not through the grid.
@@ -680,6 +851,10 @@ namespace WpfAppTest
             MaxSquatOccur = Named<Label>("MaxSquatOccur");
             MaxDraughtPrompt = Named<Label>("MaxDraughtPrompt");
             MaxDraught = Named<Label>("MaxDraught");
+            grpBoxMainResult.Header = "Main result";
+            MaxSquatPrompt.Content = "Max. squat";
+            MaxSSPassMeetShipPrompt.Content = "Max. speed passing/meeting ship";
+            MaxSquatOccurPrompt.Content = "Max. squat occurs at";
             AddChildren(gridMainResult, MaxSquatPrompt, MaxSquat, MaxSSPassMeetShipPrompt, MaxSSPassMeetShip,
                         MaxSquatOccurPrompt, MaxSquatOccur, MaxDraughtPrompt, MaxDraught);
             grpBoxMainResult.Content = gridMainResult;
@@ -721,6 +896,23 @@ namespace WpfAppTest
             label54 = Named<Label>("label54");
             MaxAirDraught = Named<Label>("MaxAirDraught");
             rectangle1 = Named<Rectangle>("rectangle1");
+
+            MaxDraughtResPrompt.Text = "Max. permitted draught";
+            MinHtidePrompt.Text = "Min. required height of tide";
+            LbxAxis.Content = "Speed [kts]";
+            LbyAxis.Content = "[m]";
+            // The result is saved from these labels' text, which can happen before a calculation
+            // has filled them, so they start empty rather than null.
+            MaxSquat.Content = "";
+            MaxSSPassMeetShip.Content = "";
+            MaxSquatOccur.Content = "";
+            MaxDraught.Content = "";
+            ShipSquatPrompt.Content = "";
+            HeelDueToTurningPrompt.Content = "";
+            HeelDueToWind.Content = "";
+            ResponseInWave.Content = "";
+            ListPrompt.Content = "";
+            OtherUkcFactorsPrompt.Content = "";
 
             // MainChart and Chart2 are only assigned inside BuildMainChart and
             // BuildShipProfileChart. Those calls must stay above this line, or null reaches
@@ -776,6 +968,11 @@ namespace WpfAppTest
             MainChart.Series.Add(HightOfTide);
             MainChart.Axes.Add(xAxis);
             MainChart.Axes.Add(yAxis);
+            SetValuePaths(MainChart);
+            // The chart sits in an Auto row on a canvas, which gives it no size of its own; the
+            // saved result image is taken from its actual size.
+            MainChart.Width = 600;
+            MainChart.Height = 400;
         }
 
         private void BuildShipProfileChart()
@@ -820,6 +1017,36 @@ namespace WpfAppTest
             Chart2.Series.Add(HightOfTide2);
             Chart2.Axes.Add(XAxi2S);
             Chart2.Axes.Add(YAxis2);
+            SetValuePaths(Chart2);
+            Chart2.Width = 600;
+            Chart2.Height = 400;
+        }
+
+        /// <summary>
+        /// Every series is fed MyPoints, so each one reads Speed on the x axis and Tide on the y
+        /// axis.
+        /// </summary>
+        private static void SetValuePaths(Chart chart)
+        {
+            foreach (DataPointSeries series in chart.Series)
+            {
+                series.IndependentValuePath = "Speed";
+                series.DependentValuePath = "Tide";
+            }
+        }
+
+        /// <summary>
+        /// Gives the item at index N the content "N", the speed in knots that the code parses
+        /// from it, and makes that content the combo's SelectedValue, so setting SelectedValue to
+        /// "7" selects 7 kts.
+        /// </summary>
+        private static void SetSpeedContents(ComboBox speedCombo)
+        {
+            for (int i = 0; i < speedCombo.Items.Count; i++)
+            {
+                ((ComboBoxItem)speedCombo.Items[i]).Content = i.ToString(CultureInfo.InvariantCulture);
+            }
+            speedCombo.SelectedValuePath = "Content";
         }
 
         /// <summary>
@@ -837,15 +1064,22 @@ namespace WpfAppTest
         }
 
         /// <summary>
-        /// Appends children in argument order. Inside a Grid, later children draw over earlier ones
-        /// in the same cell. An element can have only one logical parent, so passing one that
-        /// already sits in a panel throws InvalidOperationException. A null child throws too, so
-        /// every element must be created before this call.
+        /// Appends children in argument order. Inside a Grid, each child gets a row of its own,
+        /// an Auto-height row added below the grid's existing rows, so no child covers another.
+        /// An element can have only one logical parent, so passing one that already sits in a
+        /// panel throws InvalidOperationException. A null child throws too, so every element must
+        /// be created before this call.
         /// </summary>
         private static void AddChildren(Panel panel, params UIElement[] children)
         {
+            Grid grid = panel as Grid;
             foreach (UIElement child in children)
             {
+                if (grid != null)
+                {
+                    grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+                    Grid.SetRow(child, grid.RowDefinitions.Count - 1);
+                }
                 panel.Children.Add(child);
             }
         }
