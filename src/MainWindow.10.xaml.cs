@@ -320,7 +320,7 @@ namespace WpfAppTest
             AddChildren(Grid4, GbGeneralInfo, Label23, Label24, Label25, MediaElement1, BtnSaveShipInfo);
             // Canvas4 does not size or stretch its child, so Grid4 keeps its own size inside it.
             Canvas4.Children.Add(Grid4);
-            StartUp.Content = Canvas4;
+            StartUp.Content = Scrollable(Canvas4, Grid4);
 
             // TextChanged handlers are attached after the boxes are placed, so building the tab
             // does not trigger them.
@@ -508,7 +508,7 @@ namespace WpfAppTest
             // gridTop sits at the canvas origin; the expander is placed just right of it, so the
             // expanded tree does not cover the area fields.
             ExpanderUKCTab.SetBinding(Canvas.LeftProperty, new Binding("ActualWidth") { Source = gridTop });
-            tabItemUKC_CriticalArea.Content = Canvas1;
+            tabItemUKC_CriticalArea.Content = Scrollable(Canvas1, gridTop);
 
             K.TextChanged += K_TextChanged;
             BtnShowCalc.Click += btnShowCalc_Click;
@@ -926,7 +926,7 @@ namespace WpfAppTest
                         label54, MaxAirDraught, rectangle1);
             // The canvas does not lay out grid2, so grid2 keeps its own size.
             CanvasTAbItemResult.Children.Add(grid2);
-            TabItemResults.Content = CanvasTAbItemResult;
+            TabItemResults.Content = Scrollable(CanvasTAbItemResult, grid2);
 
             BtnPrintPage.Click += btnPrintPage_Click;
             BtnValidity.Click += btnValidity_Click;
@@ -1082,6 +1082,16 @@ namespace WpfAppTest
                 }
                 panel.Children.Add(child);
             }
+        }
+
+        /// <summary>
+        /// A canvas reports no height of its own, so it takes the height of the grid it holds, and
+        /// the scroll viewer around it lets a page taller than the window be reached.
+        /// </summary>
+        private static ScrollViewer Scrollable(Canvas canvas, FrameworkElement content)
+        {
+            canvas.SetBinding(HeightProperty, new Binding("ActualHeight") { Source = content });
+            return new ScrollViewer { Content = canvas };
         }
 
         /// <summary>

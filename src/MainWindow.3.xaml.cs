@@ -662,6 +662,8 @@ namespace WpfAppTest {
                     new UKCTableAdapters.VoyageRouteTableAdapter();
             taVoyageRouteAdapter.Fill(myDataSet.VoyageRoute);
 
+            // The route tree is built anew from the routes just loaded.
+            voyageRoutes.Clear();
             if(myDataSet.VoyageRoute != null && myDataSet.VoyageRoute.Rows.Count > 0) {
                 foreach(UKC.VoyageRouteRow row in
                         myDataSet.VoyageRoute) {
