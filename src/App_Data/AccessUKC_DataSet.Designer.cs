@@ -8,16 +8,6 @@ namespace WpfAppTest.App_Data {
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class AccessUKC_DataSet : global::System.Data.DataSet {
 
-        public AccessUKC_DataSet() {
-            this.DataSetName = "AccessUKC_DataSet";
-            this.Tables.Add(new wportsDataTable());
-            this.Tables.Add(new VoyageRouteDataTable());
-            this.Tables.Add(new VoyageRouteConditionDataTable());
-            this.Tables.Add(new DepthRestDataTable());
-            this.Tables.Add(new ukc_reduction_matrixDataTable());
-            this.Tables.Add(new PassagePlanDataTable());
-        }
-
         /// <summary>
         /// The ports. The columns are read as text only.
         /// </summary>

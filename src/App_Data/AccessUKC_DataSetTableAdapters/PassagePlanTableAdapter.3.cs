@@ -2,7 +2,7 @@ namespace WpfAppTest.App_Data.AccessUKC_DataSetTableAdapters {
 
 
     /// <summary>
-    /// The commands and the reading of PassagePlan, whose Insert and Update the other parts of this class hold.
+    /// The commands of PassagePlan, whose Insert and Update the other parts of this class hold.
     /// </summary>
     public partial class PassagePlanTableAdapter : global::System.ComponentModel.Component {
 
@@ -16,12 +16,6 @@ namespace WpfAppTest.App_Data.AccessUKC_DataSetTableAdapters {
                 }
                 return this._adapter;
             }
-        }
-
-        public virtual global::WpfAppTest.App_Data.AccessUKC_DataSet.PassagePlanDataTable GetData() {
-            global::WpfAppTest.App_Data.AccessUKC_DataSet.PassagePlanDataTable dataTable = new global::WpfAppTest.App_Data.AccessUKC_DataSet.PassagePlanDataTable();
-            AccessCommands.Fill(dataTable, "");
-            return dataTable;
         }
     }
 }
