@@ -1,4 +1,6 @@
 using System.Windows;
+using PdfSharp.Fonts;
+using WpfAppTest.Util;
 
 namespace WpfAppTest
 {
@@ -8,11 +10,13 @@ namespace WpfAppTest
     public partial class App : Application
     {
         /// <summary>
-        /// MainWindow builds itself in code (MainWindow.10.xaml.cs), so it is created and shown here.
+        /// MainWindow builds itself in code (MainWindow.10.xaml.cs), so it is created and shown here, after
+        /// the report's font resolver is set.
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
+            GlobalFontSettings.FontResolver = new TahomaFontResolver();
             new MainWindow().Show();
         }
     }
