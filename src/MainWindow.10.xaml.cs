@@ -359,6 +359,9 @@ namespace WpfAppTest
             // The grid sits in an Auto row, so a height limit makes it scroll its rows instead of
             // pushing the buttons and the area group box out of the tab.
             DgVoyageRoutes.MaxHeight = 200;
+            // Routes and areas are added only through their buttons, and the code counts the
+            // grid's items as table rows, so neither grid shows a blank new-item row.
+            DgVoyageRoutes.CanUserAddRows = false;
 
             Grid voyageRouteGrid = new Grid();
             AddChildren(voyageRouteGrid, DgVoyageRoutes, BtnAddRoute, BtnCopyRoute, BtnDeleteRoute, BtnSaveArea,
@@ -389,8 +392,9 @@ namespace WpfAppTest
             BtnRankUp.Content = "Rank up";
             BtnRankDown.Content = "Rank down";
             BtnReverseRank.Content = "Reverse rank";
-            // Same height limit as the route grid.
+            // Same height limit and no new-item row, as the route grid.
             DgUkcRouteConditions.MaxHeight = 200;
+            DgUkcRouteConditions.CanUserAddRows = false;
 
             Grid criticalAreaGrid = new Grid();
             AddChildren(criticalAreaGrid, DgUkcRouteConditions, BtnAddArea, BtnEditArea, BtnCopyArea, BtnDeleteArea,

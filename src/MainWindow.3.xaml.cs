@@ -665,6 +665,13 @@ namespace WpfAppTest {
             // The route tree is built anew from the routes just loaded.
             voyageRoutes.Clear();
             if(myDataSet.VoyageRoute != null && myDataSet.VoyageRoute.Rows.Count > 0) {
+                // The route controls that the else branch, an edit or a new route disable come back.
+                BtnDeleteRoute.IsEnabled = true;
+                BtnCopyRoute.IsEnabled = true;
+                BtnSearchForRoutes.IsEnabled = true;
+                BtnClearSearch.IsEnabled = true;
+                TbSearchForRoutes.IsEnabled = true;
+
                 foreach(UKC.VoyageRouteRow row in
                         myDataSet.VoyageRoute) {
                     VoyageRoute voyageRoute = new VoyageRoute(row.VoyageRoute);

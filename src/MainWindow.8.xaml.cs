@@ -364,7 +364,10 @@ namespace WpfAppTest
                 {
                     MDSpeed.SelectedValue = (ValidationUtil.CInt(SpeedSlider.Value).ToString(CultureInfo.InvariantCulture));
                 }
-                // Recalculated only for whole-number speeds of 4 or more.
+                // Recalculated only for whole-number speeds of 4 or more. The chart parameters are
+                // rebuilt first, as Show calculation does, so no value from the last run carries over.
+                myChartParams = new ChartParameters();
+                myChartParams.InitateValuesChartParameters();
                 ShowResult();
             }
         }

@@ -268,9 +268,12 @@ namespace WpfAppTest
                         lbVRCRecords.Content = "Number of imported Voyage Route Condition: " + VoyageRouteConditionRowsCount;
                         lbProcessing.Content = "Import completed.";
                         btnCompleted.IsEnabled = true;
+                        // The route and area workers re-link the conditions, so they start once
+                        // every condition is in, in the order PortData() keeps.
+                        bgWorkerVR.RunWorkerAsync();
+                        bgWorkerCA.RunWorkerAsync();
                     };
-                    // All five workers are started one after another without waiting for each
-                    // other, so their tables and folders are processed at the same time.
+                    // The reports and saved-charts workers run beside this one.
                     bgWorkerVRC.RunWorkerAsync();
 
 
@@ -385,7 +388,6 @@ namespace WpfAppTest
                         btnCompleted.IsEnabled = true;
 
                     };
-                    bgWorkerVR.RunWorkerAsync();
 
 
                     //Porting and showing the progress of DepthRestricted
@@ -723,7 +725,6 @@ namespace WpfAppTest
                         lbCARecords.Content = "Number of imported UKC Critical Area: " + DepthRestrictedRowsCount;
                         btnCompleted.IsEnabled = true;
                     };
-                    bgWorkerCA.RunWorkerAsync();
 
                     //Porting all Reports
                     bgWorkerReports = new BackgroundWorker();
