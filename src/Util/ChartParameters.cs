@@ -154,6 +154,10 @@ namespace WpfAppTest.Util
 
             TrimAngle = 0;//''Trimm vinkel
 
+            QK = 0;
+            QH = 0;
+            QHTide = 0;
+
             QSS = 0;//'squat korreksjon
             GS = 0;//'GrunnsårStK A-verdi
 

@@ -106,13 +106,13 @@ namespace WpfAppTest.Util
             // lines stay visible.
             if (Math.Abs(chartParams.UKCReduction_Squat - chartParams.UKCReduction) <= 0.01)
             {
-                if (chartParams.UKCReduction > chartParams.UKCReduction_Squat)
+                if (chartParams.UKCReduction >= chartParams.UKCReduction_Squat)
                 {
-                    ReductionY = chartParams.UKCReduction - 0.002;
+                    ReductionY = chartParams.UKCReduction + 0.002;
                 }
                 else
                 {
-                    ReductionY = chartParams.UKCReduction + 0.002;
+                    ReductionY = chartParams.UKCReduction - 0.002;
                 }
             }
             else

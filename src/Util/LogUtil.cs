@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.IO;
 
@@ -27,8 +28,8 @@ namespace WpfAppTest.Util
         private void PrepareForLogging()
         {
             // The directory and file name are joined without a separator, so the configured value
-            // must end in a backslash. A missing key throws here.
-            logDirectoryName = System.Configuration.ConfigurationManager.AppSettings["LogDirectoryName"].ToString();
+            // must end in a backslash.
+            logDirectoryName = System.Configuration.ConfigurationManager.AppSettings["LogDirectoryName"];
 
             if (string.IsNullOrEmpty(logDirectoryName))
                 logDirectoryName = @"c:\temp\";
@@ -110,8 +111,8 @@ namespace WpfAppTest.Util
                       + Environment.NewLine + "Message: " + ex.Message + Environment.NewLine +
                       "Source: " + ex.Source + Environment.NewLine +
                       "Stacktrace: " + ex.StackTrace + Environment.NewLine +
-                      "InnerException: " + ex.InnerException +
-                       "Data: " + Environment.NewLine + ex.Data);
+                      "InnerException: " + ex.InnerException + Environment.NewLine +
+                       "Data: " + Environment.NewLine + string.Join(Environment.NewLine, ex.Data.Keys.Cast<object>().Select(k => k + ": " + ex.Data[k])));
                 }
             }
             catch (Exception exEx)

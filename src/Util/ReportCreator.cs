@@ -104,9 +104,9 @@ namespace WpfAppTest.Util
 
                 XImage CompanyLogo = XImage.FromFile(world_folder + rootfolder + "CompanyLogo.jpg");
                 
-                // The logo is placed near the right edge by subtracting its pixel width minus 10
+                // The logo is placed near the right edge by subtracting its pixel width plus 10
                 // from the page width.
-                gfx.DrawImage(CompanyLogo, (double)mypage.Width - (CompanyLogo.PixelWidth - 10), CompanyLogo.PointHeight - 10, CompanyLogo.PointWidth, CompanyLogo.PointHeight);
+                gfx.DrawImage(CompanyLogo, (double)mypage.Width - (CompanyLogo.PixelWidth + 10), CompanyLogo.PointHeight - 10, CompanyLogo.PointWidth, CompanyLogo.PointHeight);
 
             }
             catch (Exception ex) 
@@ -336,14 +336,11 @@ namespace WpfAppTest.Util
 
                                 
                                 XRect ShipName1 = new XRect(60 + 120, 160, 30, 10);
-                                // This field differs from the ones below. There is no empty-string
-                                // check, and ',' is passed as the separator instead of
-                                // SeperatorChar.
                                 string d = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
                                     string tmpd = CriticalAreaDataTab.Rows[0]["LBP"].ToString();
-                                    d = AuxClass.RightAlignTheNumber(tmpd, iRightAlignNumberFactor, ',');
+                                    if (!tmpd.Equals("")) d = AuxClass.RightAlignTheNumber(tmpd, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
                                 tf.DrawString(d, fontTitleSiderMenu, mySoldBrush, ShipName1, XStringFormats.TopLeft);
@@ -1289,7 +1286,7 @@ namespace WpfAppTest.Util
             
             // the list continues on a new sheet every 35 items
             // it contanis CriticalArea name and also page number
-            int iListCount = (int)Math.Floor((double) iVoyageRouteConditionCount / 35);
+            int iListCount = (int)Math.Floor((double) (iVoyageRouteConditionCount - 1) / 35);
             
             // The null check runs after Rows.Count has already been read above. With no rows, the
             // list page keeps its title but gets no footer.
@@ -1300,6 +1297,7 @@ namespace WpfAppTest.Util
                     // So for 10 areas, the first reference is 0 + 0 + 3: cover page 1, list page
                     // 2, first detail page 3.
                     AddFooter(page,gfx,FooterText);
+                    int iFirstDetailPage = iListCount + FirstDetailPageIndex;
                     
                     // Rows start at y = 90 on the first list page, since each row first advances
                     // the height by 20.
@@ -1350,9 +1348,9 @@ namespace WpfAppTest.Util
                                  gfx.DrawRectangle(XBrushes.LightGray, UKCCriticalAreaPgIndex);
                              }
 
-                             // The page reference is computed from the counter value before this
-                             // page's own footer, if any, is added.
-                             int dPageIndex = i + iListCount + FirstDetailPageIndex;
+                             // The page reference is computed from the counter value after the
+                             // first list page's footer, so continuation footers do not shift it.
+                             int dPageIndex = i + iFirstDetailPage;
                              tf.DrawString(AuxClass.RightAlignTheNumber(dPageIndex, iRightAlignNumberFactor), fonttitle, mySoldBrush, UKCCriticalAreaPgIndex, XStringFormats.TopLeft);
                          }
                              else
@@ -1398,7 +1396,7 @@ namespace WpfAppTest.Util
                                      gfx.DrawRectangle(XBrushes.LightGray, UKCCriticalAreaPgIndex);
                                  }
 
-                                 int dPageIndex = i + iListCount + FirstDetailPageIndex;
+                                 int dPageIndex = i + iFirstDetailPage;
 
                                  tf.DrawString(AuxClass.RightAlignTheNumber(dPageIndex, iRightAlignNumberFactor), fonttitle, mySoldBrush, UKCCriticalAreaPgIndex, XStringFormats.TopLeft);
 
