@@ -139,11 +139,8 @@ namespace WpfAppTest
             // anything is read or copied. The report folder setting has no such check.
             if (strSavedChartFolder == null) throw new ArgumentNullException("strSavedChartFolder");
 
-            // Drops the last 7 characters of the chosen database path and treats the rest as the
-            // source folder holding the Reports\ and SavedGraf\ subfolders. This yields the
-            // containing folder only when the file name itself is 7 characters long. A path
-            // shorter than 7 characters makes Substring throw.
-            string strSourceFolder = lbPathTo2008VerValue.Content.ToString().Substring(0, lbPathTo2008VerValue.Content.ToString().Length - 7);
+            // The folder of the chosen database holds the Reports\ and SavedGraf\ subfolders.
+            string strSourceFolder = Path.GetDirectoryName(Convert.ToString(lbPathTo2008VerValue.Content)) + "\\";
 
             int VoyageRouteRowsCount = 0;
             int VoyageRouteConditionRowsCount = 0;
@@ -171,7 +168,8 @@ namespace WpfAppTest
                 out DepthRestrictedRowsCount);
 
             // Example: 40 routes, 60 conditions, 90 critical areas, 5 reports and 5 graphs give
-            // iTotalRecords = 200. When the sum is 0, nothing is imported and no message is shown.
+            // iTotalRecords = 200. When the sum is 0, nothing is imported and no message is shown,
+            // and the buttons are enabled again.
             // Since 0 is never used as a divisor, the percentage formulas cannot divide by zero.
             int iTotalRecords = 
                 VoyageRouteRowsCount + 
@@ -185,6 +183,25 @@ namespace WpfAppTest
                 // Shared by all five workers as the running count of everything imported. It
                 // drives the overall progress bar.
                 int iNumberOfAddeddRecords = 0;
+
+                // Every worker's completed handler ends here. A worker's error is logged and the
+                // import is shown as failed, with only Cancel to close; Completed opens once no
+                // worker is busy and none failed.
+                bool bImportFailed = false;
+                void WorkerCompleted(RunWorkerCompletedEventArgs args)
+                {
+                    if (args.Error != null)
+                    {
+                        bImportFailed = true;
+                        logUtil.AddLog("btnPortData_Click.", this.GetType().Name, args.Error);
+                    }
+                    if (!bgWorkerCA.IsBusy && !bgWorkerReports.IsBusy && !bgWorkerSavedGraph.IsBusy && !bgWorkerVR.IsBusy && !bgWorkerVRC.IsBusy)
+                    {
+                        lbProcessing.Content = bImportFailed ? "Import failed." : "Import completed.";
+                        btnCompleted.IsEnabled = !bImportFailed;
+                        btnCancel.IsEnabled = bImportFailed;
+                    }
+                }
 
                 //Check if accessfile exists
                 FileInfo fi = new FileInfo( lbPathTo2008VerValue.Content.ToString());
@@ -228,10 +245,11 @@ namespace WpfAppTest
                                 short.TryParse(dtRow["Rank"].ToString(), out nRank);
                                 // The route and condition IDs use int.Parse, so a non-numeric
                                 // value throws out of DoWork. This worker then ends and its
-                                // completed handler runs.
+                                // completed handler runs. The old IDs are stored negated, so that
+                                // neither a local row nor a newly given ID can share them.
                                 int nResult = voyageRouteConditionTableAdapter.ImportRow(
-                                    int.Parse(dtRow["VoyageRouteID"].ToString()),
-                                    int.Parse(dtRow["ConditionID"].ToString()),
+                                    -int.Parse(dtRow["VoyageRouteID"].ToString()),
+                                    -int.Parse(dtRow["ConditionID"].ToString()),
                                     dtRow["Condition"].ToString(),
                                     dtRow["ConditionPrettyname"].ToString(),
                                     nRank);
@@ -239,7 +257,7 @@ namespace WpfAppTest
                                 // Any other result is skipped silently, with no log entry.
                                 if (nResult == 1)
                                 {
-                                    iNumberOfAddeddRecords++;
+                                    Interlocked.Increment(ref iNumberOfAddeddRecords);
                                     iVoyageRouteConditionRecordImported++;
                                     //Report progress
                                     bgWorkerVRC.ReportProgress(
@@ -263,15 +281,12 @@ namespace WpfAppTest
 
                     bgWorkerVRC.RunWorkerCompleted += (o, args) =>
                     {
-                        // Shows the count read from Access before the import, not the number of
-                        // rows actually inserted.
-                        lbVRCRecords.Content = "Number of imported Voyage Route Condition: " + VoyageRouteConditionRowsCount;
-                        lbProcessing.Content = "Import completed.";
-                        btnCompleted.IsEnabled = true;
+                        lbVRCRecords.Content = "Number of imported Voyage Route Condition: " + iVoyageRouteConditionRecordImported;
                         // The route and area workers re-link the conditions, so they start once
                         // every condition is in, in the order PortData() keeps.
                         bgWorkerVR.RunWorkerAsync();
                         bgWorkerCA.RunWorkerAsync();
+                        WorkerCompleted(args);
                     };
                     // The reports and saved-charts workers run beside this one.
                     bgWorkerVRC.RunWorkerAsync();
@@ -353,14 +368,14 @@ namespace WpfAppTest
                                         if (CompareVR_ID > 0)
                                         {
 
-                                            iNumberOfAddeddRecords++;
+                                            Interlocked.Increment(ref iNumberOfAddeddRecords);
                                             iVoyageRouteRecordImported++;
                                             bgWorkerVR.ReportProgress(
                                                 Convert.ToInt32(((decimal)iVoyageRouteRecordImported / (decimal)iVoyageRouteFromRecords) * (decimal)100));
-                                            // Maps conditions from the old Access route ID to the
-                                            // newly generated local ID, for example old 7 to new
-                                            // 152.
-                                            clsPDB.UpdateVoyageRouteConditions_VoyageRouteID(nVoyageRouteID, CompareVR_ID);
+                                            // Maps conditions from the old Access route ID, stored
+                                            // negated, to the newly generated local ID, for example
+                                            // old 7 (-7) to new 152.
+                                            clsPDB.UpdateVoyageRouteConditions_VoyageRouteID(-nVoyageRouteID, CompareVR_ID);
                                         }
 
                                     }
@@ -383,9 +398,8 @@ namespace WpfAppTest
 
                     bgWorkerVR.RunWorkerCompleted += (o, args) =>
                     {
-                        lbVRRecords.Content = "Number of imported Voyage Routes: " + VoyageRouteRowsCount;
-                        lbProcessing.Content = "Import completed.";
-                        btnCompleted.IsEnabled = true;
+                        lbVRRecords.Content = "Number of imported Voyage Routes: " + iVoyageRouteRecordImported;
+                        WorkerCompleted(args);
 
                     };
 
@@ -426,8 +440,8 @@ namespace WpfAppTest
 
 
                             // One DataSet collects every new row across the loop. After each
-                            // Update the added row is no longer pending, so each call sends only
-                            // the row added in that pass.
+                            // Update, or after a failed one, the added row is no longer pending,
+                            // so each call sends only the row added in that pass.
                             UKC ds = new UKC();
                             int j = 0;
                             foreach (DataRow dtRowDepthRestrictedFrom in dtDepthRestrictedFrom.Rows)
@@ -666,7 +680,7 @@ namespace WpfAppTest
                                     string strMaxCriticalAreaID = "";
                                     if (iResult == 1)
                                     {
-                                        iNumberOfAddeddRecords++;
+                                        Interlocked.Increment(ref iNumberOfAddeddRecords);
                                         iDepthRestrictedRecordImported++;
                                         // Two progress reports are sent per row, one area-relative
                                         // and one overall. The handler redraws from the shared
@@ -691,12 +705,12 @@ namespace WpfAppTest
                                         UKCTableAdapters.VoyageRouteConditionTableAdapter voyageRouteConditionTableAdapter =
                                             new UKCTableAdapters.VoyageRouteConditionTableAdapter();
                                         
-                                        // Rewrites condition references from the old Access Teller
-                                        // to the new local Teller. The first argument is the new
-                                        // ID and the second is the old one.
+                                        // Rewrites condition references from the old Access Teller,
+                                        // stored negated, to the new local Teller. The first
+                                        // argument is the new ID and the second is the old one.
                                         voyageRouteConditionTableAdapter.UpdateConditionID(
                                             int.Parse(strMaxCriticalAreaID),
-                                            int.Parse(dtRowDepthRestrictedFrom["Teller"].ToString()));
+                                            -int.Parse(dtRowDepthRestrictedFrom["Teller"].ToString()));
                                     }
 
                                     j++;
@@ -704,6 +718,9 @@ namespace WpfAppTest
                                 }
                                 catch (Exception ex)
                                 {
+                                    // A row that failed to save is dropped, so the next Update
+                                    // does not send it again.
+                                    ds.CriticalArea.RejectChanges();
                                     logUtil.AddLog("btnPortDataClick_.", this.GetType().Name, ex);
                                 }
                             }
@@ -721,9 +738,8 @@ namespace WpfAppTest
                     
                     bgWorkerCA.RunWorkerCompleted += (o, args) =>
                     {
-                        lbProcessing.Content = "Import completed.";
-                        lbCARecords.Content = "Number of imported UKC Critical Area: " + DepthRestrictedRowsCount;
-                        btnCompleted.IsEnabled = true;
+                        lbCARecords.Content = "Number of imported UKC Critical Area: " + iDepthRestrictedRecordImported;
+                        WorkerCompleted(args);
                     };
 
                     //Porting all Reports
@@ -761,7 +777,7 @@ namespace WpfAppTest
                                 string strFileName = Path.GetFileName(fileName);
                                 string strTarget = Path.Combine(strDestinationPathAndFolder, strFileName);
                                 File.Copy(fileName, strTarget, true);
-                                iNumberOfAddeddRecords++;
+                                Interlocked.Increment(ref iNumberOfAddeddRecords);
                                 iNumberOfReportImported++;
                                 bgWorkerReports.ReportProgress(
                                         Convert.ToInt32(((decimal)iNumberOfReportImported / (decimal)iTotalRecords) * (decimal)100));
@@ -783,11 +799,8 @@ namespace WpfAppTest
 
                     bgWorkerReports.RunWorkerCompleted += (o, args) =>
                         {
-                            // Shows the file count taken before copying, not the number actually
-                            // copied.
-                            lbReportsImported.Content = "Number of imported UKC Reports: " + CreatedPDFReport;
-                            lbProcessing.Content = "Import completed.";
-                            btnCompleted.IsEnabled = true;
+                            lbReportsImported.Content = "Number of imported UKC Reports: " + iNumberOfReportImported;
+                            WorkerCompleted(args);
                         };
                     bgWorkerReports.RunWorkerAsync();
 
@@ -822,7 +835,7 @@ namespace WpfAppTest
                                 string strFileName = Path.GetFileName(fileName);
                                 string strTarget = Path.Combine(strDestinationPathAndFolder, strFileName);
                                 File.Copy(fileName, strTarget, true);
-                                iNumberOfAddeddRecords++;
+                                Interlocked.Increment(ref iNumberOfAddeddRecords);
                                 iNumberOfImportedGraph++;
                                 bgWorkerSavedGraph.ReportProgress(
                                     Convert.ToInt32(((decimal)iNumberOfImportedGraph / (decimal)iTotalRecords) * (decimal)100));
@@ -833,10 +846,8 @@ namespace WpfAppTest
 
                     bgWorkerSavedGraph.ProgressChanged += (o, args) =>
                     {
-                        // Unlike the other handlers, this one draws only this worker's own count
-                        // over the grand total. Example: 5 graphs out of 200 shows 2.
                         progressBarResult.Value = Convert.ToInt32(
-                                ((decimal)iNumberOfImportedGraph / (decimal)iTotalRecords) * (decimal)100);
+                                ((decimal)iNumberOfAddeddRecords / (decimal)iTotalRecords) * (decimal)100);
                         lbProcessing.Content = "Importing UKC graph " + iNumberOfImportedGraph;
                         btnCompleted.IsEnabled = false;
                     };
@@ -845,8 +856,7 @@ namespace WpfAppTest
                         {
                             // Shows the number of files actually copied by this worker.
                             lbSavedGraphImported.Content = "Number of imported UKC graphs: " + iNumberOfImportedGraph;
-                            lbProcessing.Content = "Import completed.";
-                            btnCompleted.IsEnabled = true;
+                            WorkerCompleted(args);
                         };
                     bgWorkerSavedGraph.RunWorkerAsync();
 
@@ -881,10 +891,11 @@ namespace WpfAppTest
 
                     bgEnableCompleteButton.ProgressChanged += (o, args) =>
                     {
-                        // Completed is enabled only when none of the five workers is busy. The
-                        // check runs only when this poller reports, so a worker finishing after
-                        // the last poll relies on its own completed handler to enable the button.
-                        if (   !bgWorkerCA.IsBusy  
+                        // Completed is enabled only when none of the five workers is busy and
+                        // none failed. The check runs only when this poller reports, so a worker
+                        // finishing after the last poll relies on its own completed handler.
+                        if (   !bImportFailed
+                            && !bgWorkerCA.IsBusy  
                             && !bgWorkerReports.IsBusy
                             && !bgWorkerSavedGraph.IsBusy
                             && !bgWorkerVR.IsBusy
@@ -901,7 +912,17 @@ namespace WpfAppTest
                     // Reached only when items were counted but the chosen database file no longer
                     // exists.
                     Microsoft.Windows.Controls.MessageBox.Show("The path " + lbPathTo2008VerValue.Content.ToString().Trim() + " not exists", "UKC Manager", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    btnPortData.IsEnabled = true;
+                    btnOpenFileDialog.IsEnabled = true;
+                    btnCancel.IsEnabled = true;
                 }
+            }
+            else
+            {
+                // Nothing to import: the dialog is handed back to the user.
+                btnPortData.IsEnabled = true;
+                btnOpenFileDialog.IsEnabled = true;
+                btnCancel.IsEnabled = true;
             }
         }
         #endregion //Events

@@ -300,7 +300,9 @@ namespace WpfAppTest.Util
                     {
                         // A failure on one row is shown with its loop index and the loop goes on.
                         // The index counts only rows that completed, so after the first failure it
-                        // no longer matches the row position.
+                        // no longer matches the row position. A row that failed to save is
+                        // dropped, so the next Update does not send it again.
+                        dsUKC.CriticalArea.RejectChanges();
                         MessageBox.Show("index: " + i + "\r\nTeller: " + ex);
                     }
                 }
