@@ -102,6 +102,7 @@ namespace WpfAppTest
             {                
                 // Written to a fixed path because the configured folders may not exist when this
                 // block fails.
+                Directory.CreateDirectory(@"C:\Users\Public\Documents\UKC");
                 using(StreamWriter writer = new StreamWriter(@"C:\Users\Public\Documents\UKC\UKC_dump.txt", true))
                 {
                     writer.WriteLine("Line 153, " + DateTime.Now + Environment.NewLine +  "Message: " + ex.Message +  Environment.NewLine + "Source: " + ex.Source + Environment.NewLine + "Stacktrace: " + ex.StackTrace + Environment.NewLine + "InnerException: " + ex.InnerException + "Data: " + Environment.NewLine + ex.Data);                    

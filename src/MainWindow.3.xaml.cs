@@ -605,6 +605,9 @@ namespace WpfAppTest {
                 System.Drawing.Printing.PrintDocument p =
                         new System.Drawing.Printing.PrintDocument();
                 p.DocumentName = "My Print Document";
+                // The printer and copy count chosen in the dialog are handed on to the print document.
+                p.PrinterSettings.PrinterName = printDialog.PrintQueue.FullName;
+                p.PrinterSettings.Copies = (short)(printDialog.PrintTicket.CopyCount ?? 1);
                 p.PrintPage += printDoc_PrintPage;
 
                 Console.WriteLine("Sending Print Message...");
@@ -612,7 +615,8 @@ namespace WpfAppTest {
                 try {
                     p.Print();
                 } catch(Exception ex) {
-                    Console.WriteLine("Error: No Printer Installed");
+                    logUtil.AddLog("Print.", this.GetType().Name, ex);
+                    MessageBox.Show("The page could not be printed.\r\n" + ex.Message, "UKC Manager", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
             }
 
@@ -632,6 +636,7 @@ namespace WpfAppTest {
             // Drawn at half size to undo the doubled render resolution. The height is shortened by
             // a further 50 units.
             g.DrawImage(i, 0, 0, i.Width / 2, i.Height / 2 - 50);
+            i.Dispose();
 
             // after printing, clear this string value
             SavedResultAsImage = "";

@@ -272,10 +272,10 @@ namespace WpfAppTest
                 {
                     Nspeed.SelectedValue = row["NSpeed"].ToString();
                 }
-                if (row["MDSpeed"] != null)
+                if (row["MDSpeed"] != DBNull.Value)
                 {
-                    // int.Parse throws on an empty or non-numeric MDSpeed, which jumps to the
-                    // catch and skips every field set after this point.
+                    // An empty MDSpeed leaves the list as it is; int.Parse throws on a
+                    // non-numeric one, which jumps to the catch.
                     MDSpeed.SelectedIndex = int.Parse(row["MDSpeed"].ToString());
                 }
                 if (row["MDHtide"] != null)
@@ -334,11 +334,10 @@ namespace WpfAppTest
                 }
 
 
-                // TM is written again here without AddmissingZero, so a non-null TM ends up in its
-                // unpadded stored form.
+                // TM is written again here, padded the same way.
                 if (row["TM"] != DBNull.Value)
                 {
-                    TM.Text = row["TM"].ToString();
+                    TM.Text = AuxClass.AddmissingZero(row["TM"].ToString(), AllowedSeperator);
                 }
 
                 /* CATZOC */

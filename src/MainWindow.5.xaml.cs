@@ -317,8 +317,12 @@ namespace WpfAppTest
         private void btnDeleteArea_Click(object sender, RoutedEventArgs e)
         {
             String conditionPrettyname;
-            // SelectedIndex must be at least 0 here, because GetItemAt(-1) throws. This handler
-            // does no selection check of its own.
+            // GetItemAt(-1) throws, so nothing is deleted without a selected row.
+            if (DgUkcRouteConditions.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a row for deleting.");
+                return;
+            }
             DataRowView selectedDataRowView = ((DataRowView)(DgUkcRouteConditions.Items.GetItemAt(DgUkcRouteConditions.SelectedIndex)));
             conditionPrettyname = selectedDataRowView.Row["ConditionPrettyname"].ToString();
             int parentVoyageRouteID = 0;
@@ -754,12 +758,12 @@ namespace WpfAppTest
                         }
                     }
 
-                    string nameString = myDataSet.VoyageRoute[SelectedVoyageRouteRowIndex].VoyageRoute;
+                    string nameString = selectedDataRowView.Row["VoyageRoute"].ToString();
                     // A name that contains both '[' and ']' is replaced with "departure - arrival"
                     // followed by today's date.
                     if (nameString.IndexOf('[') >= 0 && nameString.IndexOf(']') >= 0)
                     {
-                        myDataSet.VoyageRoute[SelectedVoyageRouteRowIndex].VoyageRoute =
+                        selectedDataRowView.Row["VoyageRoute"] =
                         porDepart + " - " + porArrive + " " + AuxClass.FormatDate(DateTime.Now, ".");
                     }
 
@@ -782,9 +786,9 @@ namespace WpfAppTest
         private void btnSaveVoyageRoutesChanges_Click(object sender, RoutedEventArgs e)
         {
             VoyageRouteTableAdapter daccess = new VoyageRouteTableAdapter();
-            // Update writes every pending VoyageRoute change in the table, not just the selected
-            // row.
-            int effectedRows = daccess.Update(this.myDataSet.VoyageRoute);
+            // Update writes every pending VoyageRoute change in the table the grid shows, which
+            // may be a search result, not just the selected row.
+            int effectedRows = daccess.Update((UKC.VoyageRouteDataTable)DgVoyageRoutes.ItemsSource);
 
             RenderVouyageRoutes();
 

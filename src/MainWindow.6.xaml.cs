@@ -155,10 +155,7 @@ namespace WpfAppTest {
 			row.ResultMaxShipSpeedPaasingShip = MaxSSPassMeetShip.Content.ToString();
 
 			Double dRw;
-			// QRW is formatted with the invariant culture but parsed with the current culture, so
-			// under a culture with a comma decimal separator the value can parse differently or
-			// fail.
-			if (Double.TryParse(myChartParams.QRW.ToString(CultureInfo.InvariantCulture), out dRw)) {
+			if (Double.TryParse(myChartParams.QRW.ToString(CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out dRw)) {
 				row.RW = dRw;
 			}
 			double dSS;
@@ -209,7 +206,7 @@ namespace WpfAppTest {
 
 			//From parameters...
 			double dKtMM = (Double)0.0;
-			if (double.TryParse(myChartParams.KtMM.ToString(CultureInfo.InvariantCulture), out dKtMM)) {
+			if (double.TryParse(myChartParams.KtMM.ToString(CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out dKtMM)) {
 				row.KeelToMastMeasurement = dKtMM;
 			}
 			row.KeelToMastMeasurement = dKtMM;
@@ -295,11 +292,11 @@ namespace WpfAppTest {
 				CriticalAreaTableAdapter da = new CriticalAreaTableAdapter();
 				// The fill brings this area into the dataset table. Rows[0] is taken as that area,
 				// so the table is expected to contain only rows for this Teller. If the fill
-				// fails, row stays null and later assignments throw inside the try below.
+				// fails or finds no row, the error is logged and nothing is saved.
 				da.FillByTeller(this.myDataSet.CriticalArea, (int)Teller);
 
 				row = (UKC.CriticalAreaRow)myDataSet.CriticalArea.Rows[0];
-			} catch (Exception ex) { logUtil.AddLog("UpdateCriticalArea(" + Teller + "," + ShowMessage + ").", this.GetType().Name, ex); }
+			} catch (Exception ex) { logUtil.AddLog("UpdateCriticalArea(" + Teller + "," + ShowMessage + ").", this.GetType().Name, ex); return; }
 
 			ComboBoxItem item = (ComboBoxItem)ComboCondition.SelectedValue;
 			try {
@@ -541,14 +538,17 @@ namespace WpfAppTest {
 
 				CriticalAreaTableAdapter da = new CriticalAreaTableAdapter();
 				int result = da.Update(myDataSet.CriticalArea);
-			} catch (System.Data.SqlServerCe.SqlCeException) {
-				Microsoft.Windows.Controls.MessageBox.Show("4578 UpdateCriticalArea...XXX sqlCeException.");
-			} catch (System.Data.StrongTypingException) {
-				Microsoft.Windows.Controls.MessageBox.Show("4578 UpdateCriticalArea...XXX");
+			} catch (System.Data.SqlServerCe.SqlCeException ex) {
+				logUtil.AddLog("UpdateCriticalArea(" + Teller + "," + ShowMessage + ").", this.GetType().Name, ex);
+				Microsoft.Windows.Controls.MessageBox.Show("The UKC Critical Area was not saved.\r\n" + ex.Message, "UKC Manager", MessageBoxButton.OK, MessageBoxImage.Error);
+				return;
+			} catch (System.Data.StrongTypingException ex) {
+				logUtil.AddLog("UpdateCriticalArea(" + Teller + "," + ShowMessage + ").", this.GetType().Name, ex);
+				Microsoft.Windows.Controls.MessageBox.Show("The UKC Critical Area was not saved.\r\n" + ex.Message, "UKC Manager", MessageBoxButton.OK, MessageBoxImage.Error);
+				return;
 			}
 
-			// This runs even when the update above failed, so the route link can get the new name
-			// and type while the area row keeps its old values. It also needs item to be non-null.
+			// This runs only when the update above succeeded. It needs item to be non-null.
 			VoyageRouteConditionTableAdapter da2 = new VoyageRouteConditionTableAdapter();
 			da2.UpdatePrettyName_Condition(UkcLocation.Text, (string)item.Content, Teller);
 			//Please note that Teller is equal to Ukc_VoyageRouteCondition.ConditionID attribute..

@@ -519,8 +519,8 @@ namespace WpfAppTest
 
         /// <summary>
         /// Converts whichever separator is not AllowedSeperator into AllowedSeperator, so that the
-        /// double.Parse calls in SaveReport see one consistent separator. The check is "&gt; 0", so
-        /// a separator typed as the very first character is left unchanged. Assigning Text raises
+        /// double.Parse calls in SaveReport see one consistent separator, also when it is typed as
+        /// the very first character. Assigning Text raises
         /// TextChanged again, but that second pass finds nothing left to replace and stops.
         /// </summary>
         private void ReplaceSeperator(System.Windows.Controls.TextBox textBox)
@@ -528,7 +528,7 @@ namespace WpfAppTest
             if (AllowedSeperator.Equals('.'))
             {
                 string tbText = textBox.Text;
-                if (tbText.IndexOf(',') > 0)
+                if (tbText.IndexOf(',') >= 0)
                 {
                     textBox.Text = textBox.Text.Replace(',', AllowedSeperator);
                     // Assigning Text moves the caret to the start, so it is put back at the end to
@@ -539,7 +539,7 @@ namespace WpfAppTest
             else if (AllowedSeperator.Equals(',')) //comman
             {
                 string tbText = textBox.Text;
-                if (tbText.IndexOf('.') > 0)
+                if (tbText.IndexOf('.') >= 0)
                 {
                     textBox.Text = textBox.Text.Replace('.', AllowedSeperator);
                     textBox.CaretIndex = textBox.Text.Length;
@@ -550,9 +550,8 @@ namespace WpfAppTest
         // Rank one voyage route significance, in ascending order.
         private void btnRankDown_Click(object sender, RoutedEventArgs e)
         {
-            // Needs at least two conditions and a selected row. With no selection SelectedIndex is
-            // -1 and the indexer throws; unlike RankUp, this handler has no catch.
-            if (myDataSet.VoyageRouteCondition.Rows.Count > 1)
+            // Needs at least two conditions and a selected row.
+            if (myDataSet.VoyageRouteCondition.Rows.Count > 1 && DgUkcRouteConditions.SelectedIndex > -1)
             {
                 int current_Index = DgUkcRouteConditions.SelectedIndex;
                 Int16 current_rank = myDataSet.VoyageRouteCondition[current_Index].Rank;
@@ -877,7 +876,7 @@ namespace WpfAppTest
                 row.ResultUKCReductionHeelWind = chartParams.UKCReduction_HeelWind.ToString();
                 row.ResultUKCReductionWaves = chartParams.UKCReduction_Waves.ToString();
                 row.ResultUKCReductionList = chartParams.UKCReduction_List.ToString();
-                row.ResultMaxSpeed = chartParams.MaxSquatvalue.ToString();
+                row.ResultMaxSquatOccur = MaxSquatOccur.Content.ToString();
                 row.ResultRemainingUKC = MaxDraught.Content.ToString();
                 row.ResultMaxShipSpeedPaasingShip = MaxSSPassMeetShip.Content.ToString();
                 row.ResultGraf = ResultGraphPath;

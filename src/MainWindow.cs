@@ -365,6 +365,7 @@ namespace WpfAppTest
                         ret = false;
                         return ret;
                     }
+                    VCG.Style = (Style)this.FindResource("TextBoxStyle1");
                 }
                 #endregion
 
@@ -405,6 +406,7 @@ namespace WpfAppTest
                             return ret;
                         }
                     }
+                    VCB.Style = (Style)this.FindResource("TextBoxStyle1");
                 }
                 #endregion
 
@@ -431,6 +433,7 @@ namespace WpfAppTest
                         ret = false;
                         return ret;
                     }
+                    GM.Style = (Style)this.FindResource("TextBoxStyle1");
 
                     // A turn direction is needed only when heel is estimated from stability data.
                     // This check runs only in the VCG/VCB/GM branch.
@@ -843,9 +846,9 @@ namespace WpfAppTest
                     return ret;
                 }
                 // Both speed-based options need a width of at least 4 × breadth. This is stricter
-                // than the 1.1 × rule above. For example, breadth 20 needs 80. AreaType is
-                // dereferenced directly here, so these options expect it to be set.
-                if (AreaType.Equals("Canal"))
+                // than the 1.1 × rule above. For example, breadth 20 needs 80. An unset AreaType
+                // takes the last branch.
+                if ("Canal".Equals(AreaType))
                 {
                     if (Double.Parse(W_Canal.Text) < (Double.Parse(B2.Text) * 4))
                     {
@@ -864,7 +867,7 @@ namespace WpfAppTest
 
                     myChartParams.QHTide = dTemp;
                 }
-                else if (AreaType.Equals("Channel"))
+                else if ("Channel".Equals(AreaType))
                 {
                     if (Double.Parse(W_Channel.Text) < (Double.Parse(B2.Text) * 4))
                     {
@@ -878,12 +881,10 @@ namespace WpfAppTest
                     }
                     double dTemp = 0;
 
-                    // Unlike the Canal branch, a tide that cannot be parsed leaves QHTide at the
-                    // value set from HTide above, not 0.
-                    if (double.TryParse(MDHtide.Text, out dTemp))
-                    {
-                        myChartParams.QHTide = dTemp;
-                    }
+                    // As in the Canal branch, a tide that cannot be parsed becomes 0.
+                    double.TryParse(MDHtide.Text, out dTemp);
+
+                    myChartParams.QHTide = dTemp;
                 }
                 else
                 {
@@ -905,11 +906,11 @@ namespace WpfAppTest
                     ret = false;
                     return ret;
                 }
-                // When MDHtide is not numeric, the tide is set to 0 and the width checks are
-                // skipped entirely.
-                if (ValidationUtil.IsNumeric(MDHtide.Text))
+                // A blank MDHtide counts as a tide of 0 and still gets the width checks. Other text
+                // that is not numeric sets the tide to 0 and skips them.
+                if (ValidationUtil.IsNumeric(MDHtide.Text) || MDHtide.Text.Trim().Equals(""))
                 {
-                    if (Double.Parse(MDHtide.Text) < -2 || Double.Parse(MDHtide.Text) > 20)
+                    if (ValidationUtil.IsNumeric(MDHtide.Text) && (Double.Parse(MDHtide.Text) < -2 || Double.Parse(MDHtide.Text) > 20))
                     {
                         VisibleErrorControl("The input of height of tide is out of valid range.");
                         MDHtide.Style = (Style)this.FindResource("DayViewComboBoxError");
@@ -919,7 +920,7 @@ namespace WpfAppTest
                         ret = false;
                         return ret;
                     }
-                    if (AreaType.Equals("Canal"))
+                    if ("Canal".Equals(AreaType))
                     {
                         if (Double.Parse(W_Canal.Text) < (Double.Parse(B2.Text) * 4))
                         {
@@ -938,7 +939,7 @@ namespace WpfAppTest
 
                         myChartParams.QHTide = dTemp;
                     }
-                    else if (AreaType.Equals("Channel"))
+                    else if ("Channel".Equals(AreaType))
                     {
                         if (Double.Parse(W_Channel.Text) < (Double.Parse(B2.Text) * 4))
                         {
