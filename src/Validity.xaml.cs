@@ -27,7 +27,6 @@ namespace WpfAppTest
         /// </summary>
         public Validity(string StyleSource)
         {
-            ResourceDictionary _resource = new ResourceDictionary();
             LogUtil _logutil = new LogUtil();
 
             try
