@@ -872,7 +872,7 @@ namespace WpfAppTest
         {
             // The link row is removed before the critical area it points to.
             UKCTableAdapters.VoyageRouteConditionTableAdapter tableAdapter = new UKCTableAdapters.VoyageRouteConditionTableAdapter();
-            tableAdapter.DeleteForConditinID(ConditionID);
+            tableAdapter.DeleteForConditionID(ConditionID);
             UKCTableAdapters.CriticalAreaTableAdapter CriticalAreaAdapter = new UKCTableAdapters.CriticalAreaTableAdapter();
             // Unlike the route, the critical area is deleted outright by its Teller key.
             CriticalAreaAdapter.DeleteCriticalAreaForTeller(ConditionID);

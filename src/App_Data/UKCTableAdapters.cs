@@ -305,7 +305,7 @@ namespace WpfAppTest.App_Data.UKCTableAdapters
                 ConditionPrettyname, Condition, ConditionID);
         }
 
-        public int DeleteForConditinID(int ConditionID)
+        public int DeleteForConditionID(int ConditionID)
         {
             return Execute("DELETE FROM VoyageRouteCondition WHERE ConditionID = @p0", ConditionID);
         }

@@ -123,7 +123,7 @@ namespace WpfAppTest.Tests
             Assert.Equal("Jade", renamed.Rows[0]["ConditionPrettyname"]);
             Assert.Equal("Channel", renamed.Rows[0]["Condition"]);
 
-            Assert.Equal(1, adapter.DeleteForConditinID(first));
+            Assert.Equal(1, adapter.DeleteForConditionID(first));
             Assert.Single(adapter.GetVoyageRouteConditionforVoyageRouteID(7).Rows);
         }
 
