@@ -24,20 +24,20 @@ namespace WpfAppTest
         /// Chaining to this() runs InitializeComponent and DrawSquare before this body, so the
         /// named chart elements exist first. The parameters passed in are not stored.
         /// </summary>
-        public ChartTest(ChartParameters ChartParams)
+        public ChartTest(ChartParameters chartParams)
             : this()
         {
         }
 
         void DrawSquare()
         {
-            List<MyPoints> ten = new List<MyPoints>();
-            ten.Add(new MyPoints(4.0,1.5));
-            ten.Add(new MyPoints(8.0,-4.0));
+            List<MyPoints> points = new List<MyPoints>();
+            points.Add(new MyPoints(4.0,1.5));
+            points.Add(new MyPoints(8.0,-4.0));
 
             // The area series fills between these two points and the X axis. With (4.0, 1.5) and
             // (8.0, -4.0) the fill crosses zero between x = 4 and x = 8.
-            testAreaChart.ItemsSource = ten;
+            testAreaChart.ItemsSource = points;
         }
 
         /// <summary>
@@ -205,28 +205,28 @@ namespace WpfAppTest
         /// 繪製海面底線
         /// </summary>
         /// <param name="chartParams"></param>
-        void DrawSeaButtomLine(ChartParameters chartParams)
+        void DrawSeaBottomLine(ChartParameters chartParams)
         {
-            List<MyPoints> SeaButtomLine = new List<MyPoints>();
+            List<MyPoints> SeaBottomLine = new List<MyPoints>();
 
-            SeaButtomLine.Add(new MyPoints(0, -(chartParams.MaxSquatvalue + chartParams.RemainingUKC)));
-            SeaButtomLine.Add(new MyPoints(chartParams.ToppX, -(chartParams.MaxSquatvalue + chartParams.RemainingUKC)));
+            SeaBottomLine.Add(new MyPoints(0, -(chartParams.MaxSquatvalue + chartParams.RemainingUKC)));
+            SeaBottomLine.Add(new MyPoints(chartParams.ToppX, -(chartParams.MaxSquatvalue + chartParams.RemainingUKC)));
         }
 
         /// <summary>
         /// 測試公開可讓View as a resource
         /// </summary>
         /// <returns></returns>
-        public System.Collections.IEnumerable PublicDrawSeaButtomLine(ChartParameters chartParams)
+        public System.Collections.IEnumerable PublicDrawSeaBottomLine(ChartParameters chartParams)
         {
-            List<MyPoints> SeaButtomLine = new List<MyPoints>();
+            List<MyPoints> SeaBottomLine = new List<MyPoints>();
 
             // The seabed sits below sea level by the maximum squat plus the remaining UKC. For
             // example, 0.8 + 0.5 puts the line at -1.3.
-            SeaButtomLine.Add(new MyPoints(0, -(chartParams.MaxSquatvalue  +  chartParams.RemainingUKC)));
-            SeaButtomLine.Add(new MyPoints(chartParams.ToppX, -( chartParams.MaxSquatvalue + chartParams.RemainingUKC)));
+            SeaBottomLine.Add(new MyPoints(0, -(chartParams.MaxSquatvalue  +  chartParams.RemainingUKC)));
+            SeaBottomLine.Add(new MyPoints(chartParams.ToppX, -( chartParams.MaxSquatvalue + chartParams.RemainingUKC)));
 
-            return SeaButtomLine;
+            return SeaBottomLine;
         }
 
         public System.Collections.IEnumerable PublicDrawSeaLevel(ChartParameters chartParams)
