@@ -1,6 +1,5 @@
 using Microsoft.Windows.Controls;
 using System;
-using System.Data.SqlServerCe;
 using System.Windows;
 using System.Windows.Controls;
 using WpfAppTest.Util;
