@@ -1,9 +1,0 @@
-namespace WpfAppTest.AccessUKC_DataSetTableAdapters
-{
-    public class DepthRestTableAdapter
-    {
-        public DepthRestTableAdapter()
-        { 
-        }
-    }
-}
