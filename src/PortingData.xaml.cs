@@ -321,7 +321,7 @@ namespace WpfAppTest
                                     btnPortData.IsEnabled = true;
                                     return;
                                 }
-                                DataRow rList;
+                                DataRow drNewestVoyageRoute;
                                 int nVoyageRouteID = int.Parse(dtRowVRFrom["VoyageRouteID"].ToString());
 
                                 short nNoOfCritivalAreas = 0;
@@ -342,7 +342,7 @@ namespace WpfAppTest
                                 
                                 // Stays 0 unless the new route ID is read back, and the condition
                                 // remap only happens for a positive ID.
-                                int CompareVR_ID = 0;
+                                int nNewVoyageRouteID = 0;
                                 try
                                 {
                                     int nVRResult = voyageRouteTableAdapter.InsertVoyageRoute(
@@ -363,9 +363,9 @@ namespace WpfAppTest
                                     if (nVRResult == 1)
                                     {
                                         //Collecting the holder for NewestVoyageVDI
-                                        rList = voyageRouteTableAdapter.GetNewestVoyageRouteID().Rows[0];
-                                        int.TryParse( rList["VoyageRouteID"].ToString(), out CompareVR_ID);
-                                        if (CompareVR_ID > 0)
+                                        drNewestVoyageRoute = voyageRouteTableAdapter.GetNewestVoyageRouteID().Rows[0];
+                                        int.TryParse( drNewestVoyageRoute["VoyageRouteID"].ToString(), out nNewVoyageRouteID);
+                                        if (nNewVoyageRouteID > 0)
                                         {
 
                                             Interlocked.Increment(ref iNumberOfAddeddRecords);
@@ -375,7 +375,7 @@ namespace WpfAppTest
                                             // Maps conditions from the old Access route ID, stored
                                             // negated, to the newly generated local ID, for example
                                             // old 7 (-7) to new 152.
-                                            clsPDB.UpdateVoyageRouteConditions_VoyageRouteID(-nVoyageRouteID, CompareVR_ID);
+                                            clsPDB.UpdateVoyageRouteConditions_VoyageRouteID(-nVoyageRouteID, nNewVoyageRouteID);
                                         }
 
                                     }
@@ -604,10 +604,10 @@ namespace WpfAppTest
                                     if (!drow.IsResultGrafNull())
                                     {
                                         //Tager navn på file, stigen til filen er gemt på er den samme som i den oprindelig database
-                                        string AccessPath = AuxClass.GetSavedGraphsFileName(drow.ResultGraf);
+                                        string strGraphFileName = AuxClass.GetSavedGraphsFileName(drow.ResultGraf);
 
                                         //Porting datasource
-                                        CArow.ResultGraf = Target + AccessPath;
+                                        CArow.ResultGraf = Target + strGraphFileName;
                                         
                                     }
                                     if (!drow.IsGivenHeightOfTideNull())

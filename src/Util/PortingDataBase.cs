@@ -372,8 +372,8 @@ namespace WpfAppTest.Util
         /// </summary>
         public void UpdateVoyageRouteConditions_VoyageRouteID(int VoyageRouteIDFrom, int VoyageRouteIDTo)
         {
-            WpfAppTest.App_Data.UKCTableAdapters.VoyageRouteConditionTableAdapter taVoyageRouteConditionFrom = new WpfAppTest.App_Data.UKCTableAdapters.VoyageRouteConditionTableAdapter();
-            int iResult = taVoyageRouteConditionFrom.UpdateVoyageRouteID(VoyageRouteIDTo, VoyageRouteIDFrom);
+            WpfAppTest.App_Data.UKCTableAdapters.VoyageRouteConditionTableAdapter taVoyageRouteConditionTo = new WpfAppTest.App_Data.UKCTableAdapters.VoyageRouteConditionTableAdapter();
+            int iResult = taVoyageRouteConditionTo.UpdateVoyageRouteID(VoyageRouteIDTo, VoyageRouteIDFrom);
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace WpfAppTest.Util
                 dtVoyageRouteTo = new UKC.VoyageRouteDataTable();
                 foreach (DataRow drVR in dtVoyageRoutesFrom.Rows)
                 {
-                    DataRow drVoyageRoutesFrom_Last = null;
+                    DataRow drNewestVoyageRoute = null;
                     // This is the key from the old database. It is kept so that conditions
                     // pointing at it can be moved to the key the new database assigns. A value
                     // that is not an integer throws here, outside the try, and ends the whole
@@ -443,8 +443,8 @@ namespace WpfAppTest.Util
                         {
                             // The newest route row is taken as the key of the insert just made.
                             // This holds only while nothing else adds routes during the import.
-                            drVoyageRoutesFrom_Last = taVR.GetNewestVoyageRouteID().Rows[0];
-                            Int32.TryParse(drVoyageRoutesFrom_Last["VoyageRouteID"].ToString(), out NewVoyageRouteID);
+                            drNewestVoyageRoute = taVR.GetNewestVoyageRouteID().Rows[0];
+                            Int32.TryParse(drNewestVoyageRoute["VoyageRouteID"].ToString(), out NewVoyageRouteID);
 
                             // Zero means the returned key could not be read as an integer, so no
                             // relinking is done for this route.
