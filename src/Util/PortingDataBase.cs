@@ -329,11 +329,7 @@ namespace WpfAppTest.Util
                     short tmp_short = 0;
                     Int16.TryParse(drVCR["Rank"].ToString(), out tmp_short);
 
-                    int iResult = 1;
-                    if (iResult == 1)
-                    {
-                        _idtVoyageRouteConditionRecordImported++;
-                    }
+                    _idtVoyageRouteConditionRecordImported++;
                 }
                 dtVoyageRouteConditionTo = null;
             }
