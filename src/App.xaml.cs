@@ -10,7 +10,7 @@ namespace WpfAppTest
     public partial class App : Application
     {
         /// <summary>
-        /// MainWindow builds itself in code (MainWindow.10.xaml.cs), so it is created and shown here, after
+        /// MainWindow builds itself in code (MainWindow.Layout.cs), so it is created and shown here, after
         /// the report's font resolver is set.
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WpfAppTest.Tests
 {
-    // The trial and registration rules that the start (MainWindow.2.xaml.cs) applies to UKC_ini.xml.
+    // The trial and registration rules that the start (MainWindow.StartupAndResults.cs) applies to UKC_ini.xml.
     public class ValidationUtilTests
     {
         private static XmlDocument Ini(string firstUse, string firstUseHash, string key, string keyHash)
