@@ -540,7 +540,7 @@ namespace WpfAppTest {
 
                     // Writes every pending change in the CriticalArea table, not only this row.
                     // The success message appears only when at least one row was written.
-                    int rowsAffected = caAdapter.Update(myDataSet.CriticalArea as UKC.CriticalAreaDataTable);
+                    int rowsAffected = caAdapter.Update(myDataSet.CriticalArea);
 
                     debugStep++;
 

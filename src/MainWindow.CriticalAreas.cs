@@ -54,10 +54,10 @@ namespace WpfAppTest {
 			// the row gets no Time.
 			try {
 				if (DateEntry.SelectedDate.HasValue)
-					row.Date = (DateTime)DateEntry.SelectedDate.Value;
+					row.Date = DateEntry.SelectedDate.Value;
 			} catch (Exception ex) { logUtil.AddLog("AddCriticalArea() Date.", this.GetType().Name + ".", ex); }
 			try {
-				DateTime dTime = (DateTime)DateEntry.SelectedDate.Value;
+				DateTime dTime = DateEntry.SelectedDate.Value;
 				// Time is the selected date plus the hour and minute boxes, for example 08:00 on
 				// the date plus 13 and 45 gives 13:45 that day. Values above 23 or 59 roll over
 				// into the next hour or day rather than failing.
@@ -205,7 +205,7 @@ namespace WpfAppTest {
 			row.Comments = tr.Text;
 
 			//From parameters...
-			double dKtMM = (Double)0.0;
+			double dKtMM = 0.0;
 			if (double.TryParse(myChartParams.KtMM.ToString(CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out dKtMM)) {
 				row.KeelToMastMeasurement = dKtMM;
 			}
@@ -293,7 +293,7 @@ namespace WpfAppTest {
 				// The fill brings this area into the dataset table. Rows[0] is taken as that area,
 				// so the table is expected to contain only rows for this Teller. If the fill
 				// fails or finds no row, the error is logged and nothing is saved.
-				da.FillByTeller(this.myDataSet.CriticalArea, (int)Teller);
+				da.FillByTeller(this.myDataSet.CriticalArea, Teller);
 
 				row = (UKC.CriticalAreaRow)myDataSet.CriticalArea.Rows[0];
 			} catch (Exception ex) { logUtil.AddLog("UpdateCriticalArea(" + Teller + "," + ShowMessage + ").", this.GetType().Name, ex); return; }
@@ -307,13 +307,13 @@ namespace WpfAppTest {
 			try {
 				double dAHT;
 				if (double.TryParse(AHT.Text, out dAHT)) {
-					row.AHT = (Double)dAHT;
+					row.AHT = dAHT;
 				} else {
 					row.SetAHTNull();
 				}
 				double dAHW;
 				if (double.TryParse(AHW.Text, out dAHW)) {
-					row.AHW = (Double)dAHW;
+					row.AHW = dAHW;
 				} else {
 					row.SetAHWNull();
 				}
@@ -322,20 +322,20 @@ namespace WpfAppTest {
 				row.Author = TbAuthor.Text;
 				double dB2;
 				if (double.TryParse(B2.Text, out dB2)) {
-					row.B2 = (Double)dB2;
+					row.B2 = dB2;
 				} else {
 					row.SetB2Null();
 				}
 				double dCB;
 				if (double.TryParse(CB.Text, out dCB)) {
-					row.CB = (Double)dCB;
+					row.CB = dCB;
 				} else {
 					row.SetCBNull();
 				}
 				// With no date selected, this throws and is logged, and the stored date is left
 				// unchanged.
 				try {
-					row.Date = (DateTime)DateEntry.SelectedDate.Value;
+					row.Date = DateEntry.SelectedDate.Value;
 				} catch (Exception ex) { logUtil.AddLog("When calling UpdateCriticalArea, exDate.", this.GetType().Name, ex); }
 				try {
 					if (DateEntry.SelectedDate.HasValue) {
@@ -369,43 +369,43 @@ namespace WpfAppTest {
 
 				double dGM;
 				if (double.TryParse(GM.Text, out dGM)) {
-					row.GM = (Double)dGM;
+					row.GM = dGM;
 				} else {
 					row.SetGMNull();
 				}
 				double dH;
 				if (double.TryParse(H.Text, out dH)) {
-					row.H = (Double)dH;
+					row.H = dH;
 				} else {
 					row.SetHNull();
 				}
 				double dHpa;
 				if (double.TryParse(HPA.Text, out dHpa)) {
-					row.HPA = (Double)dHpa;
+					row.HPA = dHpa;
 				} else {
 					row.SetHPANull();
 				}
 				double dHTide;
 				if (double.TryParse(HTide.Text, out dHTide)) {
-					row.HTide = (Double)dHTide;
+					row.HTide = dHTide;
 				} else {
 					row.SetHTideNull();
 				}
 				double dK;
 				if (double.TryParse(K.Text, out dK)) {
-					row.K = (Double)dK;
+					row.K = dK;
 				} else {
 					row.SetKNull();
 				}
 				double dLBP;
 				if (double.TryParse(LBP.Text, out dLBP)) {
-					row.LBP = (Double)dLBP;
+					row.LBP = dLBP;
 				} else {
 					row.SetLBPNull();
 				}
 				double dlist;
 				if (double.TryParse(TbList.Text, out dlist)) {
-					row.List = (Double)dlist;
+					row.List = dlist;
 				} else {
 					row.SetListNull();
 				}
@@ -422,19 +422,19 @@ namespace WpfAppTest {
 				}
 				double dMDHtide;
 				if (double.TryParse(MDHtide.Text, out dMDHtide)) {
-					row.MDHTide = (Double)dMDHtide;
+					row.MDHTide = dMDHtide;
 				} else {
 					row.SetMDHTideNull();
 				}
 				double dMDSpeed;
 				if (double.TryParse(MDSpeed.Text, out dMDSpeed)) {
-					row.MDSpeed = (Double)dMDSpeed;
+					row.MDSpeed = dMDSpeed;
 				} else {
 					row.SetMDSpeedNull();
 				}
 				double dNSpeed;
 				if (double.TryParse(Nspeed.Text, out dNSpeed)) {
-					row.Nspeed = (Double)dNSpeed;
+					row.Nspeed = dNSpeed;
 				} else {
 					row.SetNspeedNull();
 				}
@@ -444,13 +444,13 @@ namespace WpfAppTest {
 
 				double dOtherUKCFactors;
 				if (double.TryParse(OtherUkcFactors.Text, out dOtherUKCFactors)) {
-					row.OFact = (Double)dOtherUKCFactors;
+					row.OFact = dOtherUKCFactors;
 				} else {
 					row.SetOFactNull();
 				}
 				double dRA;
 				if (double.TryParse(RA.Text, out dRA)) {
-					row.RA = (Double)dRA;
+					row.RA = dRA;
 				} else {
 					row.SetRANull();
 				}
@@ -460,62 +460,62 @@ namespace WpfAppTest {
 				// These ToString calls use the current culture, unlike the invariant culture used
 				// when adding.
 				if (double.TryParse(myChartParams.QRW.ToString(), out dRw)) {
-					row.RW = (Double)dRw;
+					row.RW = dRw;
 				} else {
 					row.SetRWNull();
 				}
 				double dSS;
 				if (double.TryParse(SS.Text, out dSS)) {
-					row.SS = (Double)dSS;
+					row.SS = dSS;
 				} else {
 					row.SetSSNull();
 				}
 				double dTA;
 				if (double.TryParse(TA.Text, out dTA)) {
-					row.TA = (Double)dTA;
+					row.TA = dTA;
 				} else {
 					row.SetTANull();
 				}
 				double dTM;
 				if (double.TryParse(TM.Text, out dTM)) {
-					row.TM = (Double)dTM;
+					row.TM = dTM;
 				} else {
 					row.SetTMNull();
 				}
 				double dTF;
 				if (double.TryParse(TF.Text, out dTF)) {
-					row.TF = (Double)dTF;
+					row.TF = dTF;
 				} else {
 					row.SetTFNull();
 				}
 
 				long dTurnDir;
 				if (long.TryParse(myChartParams.QTurnDir.ToString(), out dTurnDir)) {
-					row.TurnDir = (long)dTurnDir;
+					row.TurnDir = dTurnDir;
 				} else {
 					row.SetTurnDirNull();
 				}
 				double dVCB;
 				if (double.TryParse(VCB.Text, out dVCB)) {
-					row.VCB = (Double)dVCB;
+					row.VCB = dVCB;
 				} else {
 					row.SetVCBNull();
 				}
 				double dVCG;
 				if (double.TryParse(VCG.Text, out dVCG)) {
-					row.VCG = (Double)dVCG;
+					row.VCG = dVCG;
 				} else {
 					row.SetVCGNull();
 				}
 				double dWC;
 				if (double.TryParse(W_Canal.Text, out dWC)) {
-					row.W_Canal = (Double)dWC;
+					row.W_Canal = dWC;
 				} else {
 					row.SetW_CanalNull();
 				}
 				double dWCH;
 				if (double.TryParse(W_Channel.Text, out dWCH)) {
-					row.W_Channel = (Double)dWCH;
+					row.W_Channel = dWCH;
 				} else {
 					row.SetW_ChannelNull();
 				}
@@ -525,9 +525,9 @@ namespace WpfAppTest {
 				TextRange tr = new TextRange(RichBoxComment.Document.ContentStart, RichBoxComment.Document.ContentEnd);
 				row.Comments = tr.Text;
 
-				double dKtMM = (Double)0.0;
+				double dKtMM = 0.0;
 				if (double.TryParse(KtMM.Text, out dKtMM)) {
-					row.KeelToMastMeasurement = (Double)dKtMM;
+					row.KeelToMastMeasurement = dKtMM;
 				} else {
 					row.SetKeelToMastMeasurementNull();
 				}

@@ -355,7 +355,7 @@ namespace WpfAppTest
                 // Rounded to a whole number, because the speed combo boxes are matched by the
                 // invariant-culture integer string.
                 SpeedSlider.Value =
-                    (double)(ValidationUtil.CInt(SpeedSlider.Value));
+                    ValidationUtil.CInt(SpeedSlider.Value);
                 if (HeightOfTideSteeringSpeedOpt.IsChecked == true)
                 {
                     Nspeed.SelectedValue = (ValidationUtil.CInt(SpeedSlider.Value).ToString(CultureInfo.InvariantCulture));

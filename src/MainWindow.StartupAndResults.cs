@@ -653,7 +653,7 @@ namespace WpfAppTest
                         #region Setting up chart - Main Chart
                         #region Setting up x axis
                         LinearAxis myXAxis1 = (LinearAxis)MainChart.Axes[0];
-                        myXAxis1.Minimum = (double)0;
+                        myXAxis1.Minimum = 0;
                         
                         // When no step matched, dSquatX stays 0 and the x axis runs to QSS + 2
                         // instead; ToppX is updated too because the slider and later drawing read
@@ -676,27 +676,27 @@ namespace WpfAppTest
                             // The first Minimum is replaced two lines down: the maximum is
                             // ToppY/10 rounded up, and the minimum goes that far below -ToppY.
                             // E.g. ToppY 8.2 gives maximum 1 and minimum -9.2.
-                            myYAxis1.Minimum = (double)-myChartParams.ToppY;
+                            myYAxis1.Minimum = -myChartParams.ToppY;
                             myYAxis1.Maximum = Math.Ceiling(myChartParams.ToppY / 10);
-                            myYAxis1.Minimum = (double)-(myChartParams.ToppY + (double)myYAxis1.Maximum);
+                            myYAxis1.Minimum = -(myChartParams.ToppY + (double)myYAxis1.Maximum);
 
                             // Grid interval grows with depth: 0.5 up to 7.5, 1 up to 10, 2 up to
                             // 20, beyond that ToppY/10 rounded up.
                             if (qHDraug <= 7.5)
                             {
-                                myYAxis1.Interval = (double)0.5;
+                                myYAxis1.Interval = 0.5;
                             }
                             else if (qHDraug > 7.5 && qHDraug <= 10)
                             {
-                                myYAxis1.Interval = (double)1;
+                                myYAxis1.Interval = 1;
                             }
                             else if (qHDraug > 10 && qHDraug <= 20)
                             {
-                                myYAxis1.Interval = (double)2;
+                                myYAxis1.Interval = 2;
                             }
                             else
                             {
-                                myYAxis1.Interval = (double)Math.Ceiling(myChartParams.ToppY / 10);
+                                myYAxis1.Interval = Math.Ceiling(myChartParams.ToppY / 10);
                             }
                         #endregion
                         iLogIndex++;
