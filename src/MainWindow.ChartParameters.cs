@@ -147,17 +147,17 @@ namespace WpfAppTest
 
             if (Convert.ToBoolean(HeightOfTideSteeringSpeedOpt.IsChecked) == true)
             {
-                double v48 = 0;
+                double navigableSpeed = 0;
                 if (this.Nspeed.SelectedIndex > 0)
                 {
-                    var cobobox = (System.Windows.Controls.ComboBoxItem)this.Nspeed.SelectedItem;
-                    double.TryParse(cobobox.Content.ToString(), out v48);
+                    var comboBoxItem = (System.Windows.Controls.ComboBoxItem)this.Nspeed.SelectedItem;
+                    double.TryParse(comboBoxItem.Content.ToString(), out navigableSpeed);
                 }
 
                 // Only whole speeds from 1 to 20 kts come from the reduction table. Index 0 of
-                // Nspeed is excluded by the test above, so it leaves v48 at 0 and fails this range
-                // check.
-                if (v48 >= 1 && v48 <= 20)
+                // Nspeed is excluded by the test above, so it leaves navigableSpeed at 0 and fails
+                // this range check.
+                if (navigableSpeed >= 1 && navigableSpeed <= 20)
                 {
                     double depthvalue = 0;
                     double Widthvalue = 0;
@@ -170,7 +170,7 @@ namespace WpfAppTest
                         depthvalue = 8;
                         Widthvalue = 100000;
                         dtUKC_reduction_matrix =
-                            new WpfAppTest.App_Data.UKCTableAdapters.ukc_reduction_matrixTableAdapter().GetSquat_Reduction(myChartParams.QCB, myChartParams.QCB, depthvalue, Widthvalue, (float)v48);
+                            new WpfAppTest.App_Data.UKCTableAdapters.ukc_reduction_matrixTableAdapter().GetSquat_Reduction(myChartParams.QCB, myChartParams.QCB, depthvalue, Widthvalue, (float)navigableSpeed);
                         if (dtUKC_reduction_matrix != null && dtUKC_reduction_matrix.Rows.Count > 0)
                         {
                             // The squat is taken from the first matching row. If no row matches,
@@ -184,7 +184,7 @@ namespace WpfAppTest
                         // for both the depth and the width arguments of the table.
                         depthvalue = double.Parse(myChartParams.QW) / myChartParams.QB2;
                         Widthvalue = double.Parse(myChartParams.QW) / myChartParams.QB2;
-                        dtUKC_reduction_matrix = new WpfAppTest.App_Data.UKCTableAdapters.ukc_reduction_matrixTableAdapter().GetSquat_Reduction(myChartParams.QCB, myChartParams.QCB, depthvalue, Widthvalue, (float)v48);
+                        dtUKC_reduction_matrix = new WpfAppTest.App_Data.UKCTableAdapters.ukc_reduction_matrixTableAdapter().GetSquat_Reduction(myChartParams.QCB, myChartParams.QCB, depthvalue, Widthvalue, (float)navigableSpeed);
                         if (dtUKC_reduction_matrix != null && dtUKC_reduction_matrix.Rows.Count > 0)
                         {
                             myChartParams.UKCReduction_Squat = double.Parse(dtUKC_reduction_matrix.Rows[0]["squat_reduction"].ToString());
@@ -204,7 +204,7 @@ namespace WpfAppTest
                     return;
                 }
 
-                myChartParams.max = v48;
+                myChartParams.max = navigableSpeed;
 
                 MinHtide.Visibility = Visibility.Visible;
                 MinHtidePrompt.Visibility = Visibility.Visible;
@@ -641,12 +641,12 @@ namespace WpfAppTest
                 else if (Convert.ToBoolean(MaxDraughtOpt.IsChecked) == true)
                 {
                     var comboBoxItem = (System.Windows.Controls.ComboBoxItem)this.MDSpeed.SelectedItem;
-                    double v49 = 0;
-                    double.TryParse(comboBoxItem.Content.ToString(), out v49);
+                    double maxDraughtSpeed = 0;
+                    double.TryParse(comboBoxItem.Content.ToString(), out maxDraughtSpeed);
                     // In max-draught mode the speed never exceeds the speed chosen in MDSpeed.
-                    if (myChartParams.max > v49)
+                    if (myChartParams.max > maxDraughtSpeed)
                     {
-                        myChartParams.max = v49;
+                        myChartParams.max = maxDraughtSpeed;
                     }
                 }
                 else if (myChartParams.QH + myChartParams.QHTide < (myChartParams.t + myChartParams.QK + myChartParams.UKCReduction_HeelList + myChartParams.UKCReduction_Waves + double.Parse(myChartParams.QOFact)))
@@ -715,11 +715,11 @@ namespace WpfAppTest
                 else if (Convert.ToBoolean(MaxDraughtOpt.IsChecked) == true)
                 {
                     var comboBoxItem = (System.Windows.Controls.ComboBoxItem)this.MDSpeed.SelectedItem;
-                    double v49 = 0;
-                    double.TryParse(comboBoxItem.Content.ToString(), out v49);
-                    if (myChartParams.max > v49)
+                    double maxDraughtSpeed = 0;
+                    double.TryParse(comboBoxItem.Content.ToString(), out maxDraughtSpeed);
+                    if (myChartParams.max > maxDraughtSpeed)
                     {
-                        myChartParams.max = v49;
+                        myChartParams.max = maxDraughtSpeed;
 
                     }
                 }
@@ -849,11 +849,11 @@ namespace WpfAppTest
                 // reductions.
                 MaxDraughtRes.Text = ": " + string.Format("{0:0.0}", myChartParams.QH + myChartParams.QHTide - myChartParams.QK - myChartParams.UKCReduction) + " [m]";
                 var comboBoxItem = (System.Windows.Controls.ComboBoxItem)this.MDSpeed.SelectedItem;
-                double v49 = 0;
-                double.TryParse(comboBoxItem.Content.ToString(), out v49);
+                double maxDraughtSpeed = 0;
+                double.TryParse(comboBoxItem.Content.ToString(), out maxDraughtSpeed);
                 // When the computed speed reaches the chosen speed, no passing/meeting speed is
                 // shown.
-                if (myChartParams.max >= v49)
+                if (myChartParams.max >= maxDraughtSpeed)
                 {
                     MaxShipSpeedPrompt.Text = "Max. allowed ship (water) speed";
                     MaxSSPassMeetShip.Content = ": N/A";
