@@ -228,42 +228,42 @@ namespace WpfAppTest
                         // Squat at the given speed is CB/30 * (B*t / (A - B*t))^(2/3) * V^2.08,
                         // the same form as YYY * V^2.08 but computed inline. A is the flow
                         // cross-section chosen by the width test.
-                        double v50 = myChartParams.QCB / 30;
-                        double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                        double v52 = Math.Pow(myChartParams.max, 2.08);
-                        myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                        double cbTerm = myChartParams.QCB / 30;
+                        double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                        double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                        myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                     }
                     else
                     {
-                        double v50 = myChartParams.QCB / 30;
-                        double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                        double v52 = Math.Pow(myChartParams.max, 2.08);
-                        myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                        double cbTerm = myChartParams.QCB / 30;
+                        double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                        double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                        myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                     }
                 }
                 else if (AreaType.Equals("Channel"))
                 {
                     if (double.Parse(myChartParams.QW) < (myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2))))
                     {
-                        double v50 = myChartParams.QCB / 30;
-                        double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                        double v52 = Math.Pow(myChartParams.max, 2.08);
-                        myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                        double cbTerm = myChartParams.QCB / 30;
+                        double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                        double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                        myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                     }
                     else
                     {
-                        double v50 = myChartParams.QCB / 30;
-                        double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                        double v52 = Math.Pow(myChartParams.max, 2.08);
-                        myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                        double cbTerm = myChartParams.QCB / 30;
+                        double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                        double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                        myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                     }
                 }
                 else
                 {
-                    double v50 = myChartParams.QCB / 30;
-                    double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                    double v52 = Math.Pow(myChartParams.max, 2.08);
-                    myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                    double cbTerm = myChartParams.QCB / 30;
+                    double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                    double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                    myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                 }
 
                 // In given-tide mode the minimum tide shown is the tide that was entered.
@@ -283,42 +283,42 @@ namespace WpfAppTest
                     {
                         if (double.Parse(myChartParams.QW) < (myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2))))
                         {
-                            double v50 = myChartParams.QCB / 30;
-                            double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                            double v52 = Math.Pow(myChartParams.max, 2.08);
-                            myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                            double cbTerm = myChartParams.QCB / 30;
+                            double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                            double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                            myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                         }
                         else
                         {
-                            double v50 = myChartParams.QCB / 30;
-                            double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                            double v52 = Math.Pow(myChartParams.max, 2.08);
-                            myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                            double cbTerm = myChartParams.QCB / 30;
+                            double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                            double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                            myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                         }
                     }
                     else if (AreaType.Equals("Channel"))
                     {
                         if (double.Parse(myChartParams.QW) < (myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2))))
                         {
-                            double v50 = myChartParams.QCB / 30;
-                            double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                            double v52 = Math.Pow(myChartParams.max, 2.08);
-                            myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                            double cbTerm = myChartParams.QCB / 30;
+                            double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / (double.Parse(myChartParams.QW) * (myChartParams.QH + myChartParams.QHTide) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                            double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                            myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                         }
                         else
                         {
-                            double v50 = myChartParams.QCB / 30;
-                            double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                            double v52 = Math.Pow(myChartParams.max, 2.08);
-                            myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                            double cbTerm = myChartParams.QCB / 30;
+                            double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                            double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                            myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                         }
                     }
                     else
                     {
-                        double v50 = myChartParams.QCB / 30;
-                        double v51 = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
-                        double v52 = Math.Pow(myChartParams.max, 2.08);
-                        myChartParams.UKCReduction_Squat = v50 * v51 * v52;
+                        double cbTerm = myChartParams.QCB / 30;
+                        double blockageTerm = Math.Pow(myChartParams.QB2 * myChartParams.t / ((myChartParams.QH + myChartParams.QHTide) * myChartParams.QB2 * (7.7 + 20 * Math.Pow(1 - myChartParams.QCB, 2)) - myChartParams.QB2 * myChartParams.t), 0.6666666666666666);
+                        double speedTerm = Math.Pow(myChartParams.max, 2.08);
+                        myChartParams.UKCReduction_Squat = cbTerm * blockageTerm * speedTerm;
                     }
 
                     this.MinHtide.Text = ": " + string.Format("{0:0.0}", myChartParams.QHTide) + " [m]";
