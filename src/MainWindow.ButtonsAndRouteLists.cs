@@ -211,10 +211,8 @@ namespace WpfAppTest {
 
                 debugStep++;
 
-                string publicFolderPath = DefaultPublicFolder;
-
                 debugStep++;
-                string str2 = publicFolderPath + UKCRootFolder + UKCReportsFolder;
+                string reportFolder = DefaultPublicFolder + UKCRootFolder + UKCReportsFolder;
 
                 debugStep++;
 
@@ -223,7 +221,7 @@ namespace WpfAppTest {
                 debugStep++;
                 // The report name joins route ID, Windows user name and ticks, for example
                 // "<route>_<user>_<ticks>.pdf", so repeated reports do not share a name.
-                string fileName = str2 + SelectedVoyageRouteID + "_" + userName + "_" + DateTime.Now.Ticks + ".pdf";
+                string fileName = reportFolder + SelectedVoyageRouteID + "_" + userName + "_" + DateTime.Now.Ticks + ".pdf";
 
                 debugStep++;
                 rpc.CompleteTheJob(fileName);
@@ -437,11 +435,10 @@ namespace WpfAppTest {
                                        DateTime.Now.Ticks + styleSuffix + ".jpeg";
                 debugStep++;
 
-                string publicFolderPath = DefaultPublicFolder;
                 debugStep++;
-                string str2 = publicFolderPath + UKCRootFolder + SavedImagesFolder;
+                string imageFolder = DefaultPublicFolder + UKCRootFolder + SavedImagesFolder;
                 debugStep++;
-                string savedImageFilePath = str2 + graphFileName;
+                string savedImageFilePath = imageFolder + graphFileName;
 
                 debugStep++;
 
@@ -583,11 +580,10 @@ namespace WpfAppTest {
             //save this memory snapshot to disk..
             string graphFileName = "ResultSnapShot_" + DateTime.Now.Ticks + ".jpeg";
 
-            string publicFolderPath = DefaultPublicFolder;
-            string str2 =  publicFolderPath + UKCRootFolder + SavedImagesFolder;
+            string imageFolder = DefaultPublicFolder + UKCRootFolder + SavedImagesFolder;
             // The path is kept in a field because the print page handler reads the image back from
             // disk.
-            SavedResultAsImage = str2 + graphFileName;
+            SavedResultAsImage = imageFolder + graphFileName;
 
             using(Stream stm = File.Open(SavedResultAsImage, FileMode.OpenOrCreate)) {
                 jpegEncoder.Save(stm);
