@@ -400,15 +400,15 @@ namespace WpfAppTest {
                 rtb.Render(gridMainResult);
 
                 debugStep++;
-                BitmapEncoder pngEncoder = new BmpBitmapEncoder();
+                BitmapEncoder jpegEncoder = new BmpBitmapEncoder();
 
                 debugStep++;
                 // The JPEG encoder replaces the first one, so the saved file matches the ".jpeg"
                 // extension.
-                pngEncoder = new JpegBitmapEncoder();
+                jpegEncoder = new JpegBitmapEncoder();
 
                 debugStep++;
-                pngEncoder.Frames.Add(BitmapFrame.Create(rtb));
+                jpegEncoder.Frames.Add(BitmapFrame.Create(rtb));
 
                 debugStep++;
 
@@ -444,7 +444,7 @@ namespace WpfAppTest {
 
                 using(Stream stm = File.Open(savedImageFilePath, FileMode.OpenOrCreate)) {
                     debugStep++;
-                    pngEncoder.Save(stm);
+                    jpegEncoder.Save(stm);
 
                     debugStep++;
 

@@ -38,8 +38,8 @@ namespace WpfAppTest
                 if (selectedDataRowView != null)
                 {
                     string arName = selectedDataRowView.Row["ConditionPrettyName"].ToString();
-                    MessageBoxResult confirmDelete = MessageBox.Show("Please confirm that you want to copy " + arName + " UKC Critical Area.", "UKC Manager", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.Yes);
-                    if (confirmDelete == MessageBoxResult.Yes) 
+                    MessageBoxResult confirmCopy = MessageBox.Show("Please confirm that you want to copy " + arName + " UKC Critical Area.", "UKC Manager", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.Yes);
+                    if (confirmCopy == MessageBoxResult.Yes) 
                     {
                         VoyageRouteConditionTableAdapter vrcTa = new VoyageRouteConditionTableAdapter();
                         // Every row returned is copied once, so a condition ID that matches
@@ -818,7 +818,7 @@ namespace WpfAppTest
 
         private void Window_Closing(object sender, CancelEventArgs e)
         {
-            MessageBoxResult confirmDelete =
+            MessageBoxResult confirmClose =
                 MessageBox.Show(
                 "Please confirm to close the application.",
                 "UKC Manager",
@@ -826,7 +826,7 @@ namespace WpfAppTest
                 MessageBoxImage.Asterisk);
             // Shutdown is called only on Yes. Any other answer cancels the close and leaves the
             // window open.
-            if (confirmDelete == MessageBoxResult.Yes)
+            if (confirmClose == MessageBoxResult.Yes)
             {
                 Application.Current.Shutdown();
             }
