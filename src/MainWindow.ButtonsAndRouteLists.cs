@@ -727,7 +727,6 @@ namespace WpfAppTest {
 
                 DgVoyageRoutes.ItemsSource = myDataSet.VoyageRoute;
 
-                DataGridRow row1 = (DataGridRow) (DgVoyageRoutes.ItemContainerGenerator.ContainerFromIndex(0));
                 // Items[0] exists because this branch is only reached when at least one route row
                 // was loaded.
                 var item = DgVoyageRoutes.Items[0];

@@ -304,7 +304,6 @@ namespace WpfAppTest
             string theLegendText = "";
             for (int i = 0; i < TheChart.Series.Count; i++)
             {
-                ISeries pierSeries = TheChart.Series[i];
                 LegendItem PierLegend = (LegendItem)TheChart.Series[i].LegendItems[0];
                 theLegendText += PierLegend.Content + "\r\n";
             }

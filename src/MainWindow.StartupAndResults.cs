@@ -574,10 +574,6 @@ namespace WpfAppTest
                 HideErrorControl();
                 iLogIndex++;                
            
-                double globalGravityAcceleration = 9.8;
-                double pi_three_digit = 3.14;
-                double densityOfSeawater = 1;
-
                 iLogIndex++;
                 PrepareChartParameters();
                 iLogIndex++;
