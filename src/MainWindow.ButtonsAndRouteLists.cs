@@ -653,7 +653,7 @@ namespace WpfAppTest {
             validity.Show();
         }
 
-        private void RenderVouyageRoutes() {
+        private void RenderVoyageRoutes() {
             _dtVoyageRoutes =
                     new UKCTableAdapters.VoyageRouteTableAdapter().
                             GetData();

@@ -320,7 +320,7 @@ namespace WpfAppTest
 
         private void btnCancelAddRoute_Click(object sender, RoutedEventArgs e)
         {
-            RenderVouyageRoutes();
+            RenderVoyageRoutes();
             BtnAddRoute.IsEnabled = true;
             BtnSearchForRoutes.IsEnabled = true;
             BtnClearSearch.IsEnabled = true;

@@ -469,7 +469,7 @@ namespace WpfAppTest
                                 // The routes are rendered again so the new row, with its assigned
                                 // id, appears; item 0 is taken as the newly added route, which
                                 // relies on the rendered order placing it first.
-                                RenderVouyageRoutes();
+                                RenderVoyageRoutes();
                                 DataRowView viewRowLast = (DataRowView)DgVoyageRoutes.Items.GetItemAt(0);
                                 int teller = 0;
                                 // If the id cannot be parsed, teller stays 0 and the conditions
@@ -480,7 +480,7 @@ namespace WpfAppTest
 
                             }
 
-                            RenderVouyageRoutes();
+                            RenderVoyageRoutes();
                         }
                     } 
                 }
@@ -853,7 +853,7 @@ namespace WpfAppTest
                         // the selected route no longer exists.
                         BtnDeleteRoute.Style = FindResource("ButtonStyle1") as Style;
                         DgUkcRouteConditions.ItemsSource = null;
-                        RenderVouyageRoutes();
+                        RenderVoyageRoutes();
                     }
                 }
             }

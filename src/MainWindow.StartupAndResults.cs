@@ -483,7 +483,7 @@ namespace WpfAppTest
                 iLogIndex++;
                 AllowedSeperator = AuxClass.ReturnSeperatorChar();
                 iLogIndex++;
-                RenderVouyageRoutes();
+                RenderVoyageRoutes();
                 iLogIndex++;
                 IsSameIndexForCondition = 0;
                 iLogIndex++;

@@ -790,7 +790,7 @@ namespace WpfAppTest
             // may be a search result, not just the selected row.
             int effectedRows = daccess.Update((UKC.VoyageRouteDataTable)DgVoyageRoutes.ItemsSource);
 
-            RenderVouyageRoutes();
+            RenderVoyageRoutes();
 
             BtnSaveVoyageRoutesChanges.IsEnabled = false;
             BtnAddArea.IsEnabled = true;
@@ -806,7 +806,7 @@ namespace WpfAppTest
         private void btnClearSearch_Click(object sender, RoutedEventArgs e)
         {
             // Clearing the search reloads all routes before the search box is emptied.
-            RenderVouyageRoutes();
+            RenderVoyageRoutes();
             TbSearchForRoutes.Clear();
 
             MoveFocus();
