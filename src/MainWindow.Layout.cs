@@ -109,7 +109,7 @@ namespace WpfAppTest
         internal LineSeries SquatCurve, UKCSafetyMargin, MaxtSpeedLine, UKCReduction, SquatLine, HightOfTide,
                             UkcSafetyMargin2, UKCReduction2, SquatLine2, HightOfTide2;
 
-        internal LinearAxis xAxis, yAxis, XAxi2S, YAxis2;
+        internal LinearAxis xAxis, yAxis, XAxis2, YAxis2;
 
         internal RotateTransform RotatShipBelowSurface, RotatShipAboveSurface;
 
@@ -1004,8 +1004,8 @@ namespace WpfAppTest
             UKCReduction2 = Named<LineSeries>("UKCReduction2");
             SquatLine2 = Named<LineSeries>("SquatLine2");
             HightOfTide2 = Named<LineSeries>("HightOfTide2");
-            XAxi2S = Named<LinearAxis>("XAxi2S");
-            XAxi2S.Orientation = AxisOrientation.X;
+            XAxis2 = Named<LinearAxis>("XAxis2");
+            XAxis2.Orientation = AxisOrientation.X;
             YAxis2 = Named<LinearAxis>("YAxis2");
             YAxis2.Orientation = AxisOrientation.Y;
 
@@ -1019,7 +1019,7 @@ namespace WpfAppTest
             Chart2.Series.Add(UKCReduction2);
             Chart2.Series.Add(SquatLine2);
             Chart2.Series.Add(HightOfTide2);
-            Chart2.Axes.Add(XAxi2S);
+            Chart2.Axes.Add(XAxis2);
             Chart2.Axes.Add(YAxis2);
             SetValuePaths(Chart2);
             Chart2.Width = 600;
