@@ -246,9 +246,9 @@ namespace WpfAppTest {
 		/// Links a critical area to a voyage route and appends it at the end of the route's
 		/// ranking. The first parameter is the voyage route ID, not a condition ID.
 		/// </summary>
-		private void AddVoyageRouteCondition(int VoyageRouteConditionID, int Teller, string Condition, string ConditionPrettyName, bool ShowMessage) {
+		private void AddVoyageRouteCondition(int VoyageRouteID, int Teller, string Condition, string ConditionPrettyName, bool ShowMessage) {
 			VoyageRouteConditionTableAdapter da = new VoyageRouteConditionTableAdapter();
-			UKC.VoyageRouteConditionRow row = this.myDataSet.VoyageRouteCondition.NewVoyageRouteConditionRow(); row.VoyageRouteID = VoyageRouteConditionID;
+			UKC.VoyageRouteConditionRow row = this.myDataSet.VoyageRouteCondition.NewVoyageRouteConditionRow(); row.VoyageRouteID = VoyageRouteID;
 			row.ConditionID = Teller;
 			row.Condition = Condition;
 			row.ConditionPrettyname = ConditionPrettyName;
@@ -257,15 +257,15 @@ namespace WpfAppTest {
 			// the route has no links yet, the error is logged and the rank falls back to 0.
 			short shortMaxRank = 0;
 			try {
-				shortMaxRank = (short)(da.GetMaxRankForVoyageRouteID(VoyageRouteConditionID) + 1);
-			} catch (Exception ex) { logUtil.AddLog("AddVoyageRouteCondition(" + VoyageRouteConditionID + "," + Teller + "," + Condition + "," + ConditionPrettyName + "," + ShowMessage + ").", this.GetType().Name + ".", ex); }
+				shortMaxRank = (short)(da.GetMaxRankForVoyageRouteID(VoyageRouteID) + 1);
+			} catch (Exception ex) { logUtil.AddLog("AddVoyageRouteCondition(" + VoyageRouteID + "," + Teller + "," + Condition + "," + ConditionPrettyName + "," + ShowMessage + ").", this.GetType().Name + ".", ex); }
 			row.Rank = shortMaxRank;
 
 			// The row is added to the dataset for display and is also written directly through
 			// Insert. The Insert call is what persists it, so the dataset copy is not sent to the
 			// database again by this method.
 			myDataSet.VoyageRouteCondition.Rows.Add(row);
-			int i = da.Insert(VoyageRouteConditionID, Teller, Condition, ConditionPrettyName, shortMaxRank);
+			int i = da.Insert(VoyageRouteID, Teller, Condition, ConditionPrettyName, shortMaxRank);
 
 
 			if (i > 0) {
