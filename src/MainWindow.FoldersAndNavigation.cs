@@ -325,7 +325,7 @@ namespace WpfAppTest
 				TabShipStaticData.IsSelected = true;
 		}
 
-		private void LaunchEnabled_Handler(object sernder, CanExecuteRoutedEventArgs e)
+		private void LaunchEnabled_Handler(object sender, CanExecuteRoutedEventArgs e)
 		{
 			if (e != null) e.CanExecute = true;
 		}
@@ -398,9 +398,9 @@ namespace WpfAppTest
 			
 			// If several areas share the name, the last one wins. With no match the previous ID is
 			// kept.
-			foreach (var e1 in query)
+			foreach (var criticalArea in query)
 			{
-				SelectedVoyageRouteConditionID = e1.Id;
+				SelectedVoyageRouteConditionID = criticalArea.Id;
 			}
 			
 			// The full fill runs first. ClearBeforeFill then makes the filtered fill replace those

@@ -861,7 +861,7 @@ namespace WpfAppTest
         /// </summary>
         private double CalcMaxAirDraught(ChartParameters chartParam)
         {            
-            double iMaxAirDraught = 0;
+            double dMaxAirDraught = 0;
             double dShipDraught = 0;
 
             try
@@ -869,13 +869,13 @@ namespace WpfAppTest
                 // The text boxes are parsed with the current culture; any parse failure is logged
                 // and 0 is returned.
                 dShipDraught = Math.Max(double.Parse(this.TA.Text), Math.Max(double.Parse(this.TF.Text), double.Parse(this.TM.Text)));
-                iMaxAirDraught = double.Parse(KtMM.Text) - dShipDraught + chartParam.QHPA;
+                dMaxAirDraught = double.Parse(KtMM.Text) - dShipDraught + chartParam.QHPA;
             }
             catch (Exception ex)
             {                
                 logUtil.AddLog("CalcMaxAirDraught", this.GetType().Name, ex);
             }
-            return iMaxAirDraught;                      
+            return dMaxAirDraught;                      
         }        
 
         #endregion
