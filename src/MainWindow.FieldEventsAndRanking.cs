@@ -638,21 +638,21 @@ namespace WpfAppTest
             {
                 int routeConditionsCount = myDataSet.VoyageRouteCondition.Count;
                 int I;
-                int hafRouteConditionsCount = 0;
+                int halfRouteConditionsCount = 0;
 
                 if (routeConditionsCount > 1)
                 {
                     // Both branches give count / 2 under integer division.
                     if (routeConditionsCount % 2 == 0)
                     {
-                        hafRouteConditionsCount = routeConditionsCount / 2;
+                        halfRouteConditionsCount = routeConditionsCount / 2;
                     }
                     else if (routeConditionsCount % 2 != 0)
                     {
-                        hafRouteConditionsCount = (routeConditionsCount - 1) / 2;
+                        halfRouteConditionsCount = (routeConditionsCount - 1) / 2;
                     }
 
-                    for (I = 0; I < hafRouteConditionsCount; I++)
+                    for (I = 0; I < halfRouteConditionsCount; I++)
                     {
                         Int16 topRank = myDataSet.VoyageRouteCondition[I].Rank;
                         Int16 bottomRank = myDataSet.VoyageRouteCondition[routeConditionsCount - 1 - I].Rank;

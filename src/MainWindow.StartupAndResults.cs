@@ -399,10 +399,10 @@ namespace WpfAppTest
                     // iLogIndex counts the steps passed so the log entry shows how far the import
                     // got before an exception.
                     iLogIndex++;
-                    MessageBoxResult portingAnsver = Microsoft.Windows.Controls.MessageBox.Show("If you are upgrading from version 2008 or older you can import your existing UKC data into UKC Manager 2.0." + Environment.NewLine + "\r\nWould you like to proceed with import of your data now?", "UKC Manager", MessageBoxButton.YesNo, MessageBoxImage.Question);
+                    MessageBoxResult portingAnswer = Microsoft.Windows.Controls.MessageBox.Show("If you are upgrading from version 2008 or older you can import your existing UKC data into UKC Manager 2.0." + Environment.NewLine + "\r\nWould you like to proceed with import of your data now?", "UKC Manager", MessageBoxButton.YesNo, MessageBoxImage.Question);
 
                     iLogIndex++;
-                    if (portingAnsver == MessageBoxResult.Yes)
+                    if (portingAnswer == MessageBoxResult.Yes)
                     {
                         iLogIndex++;
                         if (WpfAppTest.Properties.Settings.Default.DefaultStyle == 0)
@@ -451,7 +451,7 @@ namespace WpfAppTest
                             iLogIndex++;
                         }
                     }
-                    else if (portingAnsver == MessageBoxResult.No)
+                    else if (portingAnswer == MessageBoxResult.No)
                     {
                         iLogIndex++;
                         // Refusing is stored in myDocument, the copy loaded at start, and saved
