@@ -475,7 +475,7 @@ namespace WpfAppTest
             ShowNextPaneButton.Content = "Next";
             ShowNextPaneButton.Command = UKC_Commands.ShowNextPaneRoutedCommand;
             ShowPreviouslyPaneButton.Content = "Previous";
-            ShowPreviouslyPaneButton.Command = UKC_Commands.ShowPrevioslyPaneSelected;
+            ShowPreviouslyPaneButton.Command = UKC_Commands.ShowPreviouslyPaneRoutedCommand;
 
             // TabControl2 is a child of gridTop, so the sub-tabs and the field pages share this
             // tab's canvas.

@@ -116,7 +116,7 @@ namespace WpfAppTest
             InitializeComponent();
 
             CommandBinding binding = new CommandBinding();
-            binding.Command = UKC_Commands.ShowPrevioslyPaneSelected;
+            binding.Command = UKC_Commands.ShowPreviouslyPaneRoutedCommand;
             
             binding.Executed += new ExecutedRoutedEventHandler(ShowPreviouslyPane_Handler);
             binding.CanExecute += new CanExecuteRoutedEventHandler(LaunchEnabled_Handler);

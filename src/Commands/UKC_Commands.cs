@@ -8,21 +8,21 @@ namespace WpfAppTest.Commands
     public class UKC_Commands
     {
 
-        private static readonly RoutedUICommand ShowPrevioslyPaneCommand;
+        private static readonly RoutedUICommand ShowPreviouslyPaneCommand;
         private static readonly RoutedUICommand ShowNextPaneCommand;
 
         static UKC_Commands()
         {
             InputGestureCollection ShowPaneInputs = new InputGestureCollection();
 
-            ShowPrevioslyPaneCommand = new RoutedUICommand("ShowPreviouslyPane", "ShowPreviouslyPane", typeof(UKC_Commands), ShowPaneInputs);
+            ShowPreviouslyPaneCommand = new RoutedUICommand("ShowPreviouslyPane", "ShowPreviouslyPane", typeof(UKC_Commands), ShowPaneInputs);
             ShowNextPaneCommand = new RoutedUICommand("ShowNextPane", "ShowNextPane", typeof(UKC_Commands), ShowPaneInputs);
            
         }
 
-        public static RoutedCommand ShowPrevioslyPaneSelected
+        public static RoutedCommand ShowPreviouslyPaneRoutedCommand
         {
-            get { return ShowPrevioslyPaneCommand; }
+            get { return ShowPreviouslyPaneCommand; }
         }
         public static RoutedCommand ShowNextPaneRoutedCommand
         {
