@@ -42,11 +42,11 @@ namespace WpfAppTest.Util
         public double dHeightDisplacement { get; set; }
 
         /// <summary>
-        /// Despite its name, this is the running page-number counter. AddFooter prints its current
+        /// The running page-number counter. AddFooter prints its current
         /// value and then increments it, and the critical-area list reads it to predict detail page
         /// numbers.
         /// </summary>
-        public int FirstDetailPageIndex { get; set; }
+        public int PageNumber { get; set; }
 
         public ReportCreator()
         {
@@ -145,7 +145,7 @@ namespace WpfAppTest.Util
                 dHeightDisplacement += dHeightDispalcementConstant*2;
                 // Resets the counter so the cover footer shows page 1. It must be set before the
                 // first AddFooter call, because each footer prints and then increments the value.
-                FirstDetailPageIndex = 1;
+                PageNumber = 1;
                 // The cover footer must come before the list is rendered. The list computes detail
                 // page numbers from the counter value after this footer and after its own
                 // first-page footer.
@@ -1297,7 +1297,7 @@ namespace WpfAppTest.Util
                     // So for 10 areas, the first reference is 0 + 0 + 3: cover page 1, list page
                     // 2, first detail page 3.
                     AddFooter(page,gfx,FooterText);
-                    int iFirstDetailPage = iListCount + FirstDetailPageIndex;
+                    int iFirstDetailPage = iListCount + PageNumber;
                     
                     // Rows start at y = 90 on the first list page, since each row first advances
                     // the height by 20.
@@ -1439,8 +1439,8 @@ namespace WpfAppTest.Util
                 // after the band so that the number stays readable.
                 XRect footerReportPgIndex = new XRect(page.Width - 40, page.Height - 40, 20,20);
                 gfx.DrawRectangle(XBrushes.White, footerReportPgIndex);
-                tf.DrawString(FirstDetailPageIndex.ToString(), footerFont, mySoldBrush, footerReportPgIndex, XStringFormats.TopLeft);
-                FirstDetailPageIndex++;
+                tf.DrawString(PageNumber.ToString(), footerFont, mySoldBrush, footerReportPgIndex, XStringFormats.TopLeft);
+                PageNumber++;
             }
             catch (Exception ex) { logUtil.AddLog("AddFooter().", this.GetType().Name, ex); }
         }
