@@ -36,9 +36,8 @@ namespace WpfAppTest.Util
 
             logFilePath = logDirectoryName + "UKC20.log";
 
-            // Despite the name, this is compared with the file length in bytes, so the limit is
-            // 100000 bytes.
-            long maxMbyteInBasename = 100000;
+            // Compared with the file length in bytes, so the limit is 100000 bytes.
+            long maxLogFileBytes = 100000;
 
             if (!File.Exists(logFilePath))
             {
@@ -69,7 +68,7 @@ namespace WpfAppTest.Util
 
                 FileInfo fiInfo = new FileInfo(logFilePath);
 
-                if (fiInfo.Length > maxMbyteInBasename)
+                if (fiInfo.Length > maxLogFileBytes)
                 {
 
                     //backup the file
