@@ -186,30 +186,30 @@ namespace WpfAppTest.Util
             double ShipProfileEndsAdjustedY = 0.38;
             double ShipProfileStopsAdjustedY = 0.48;
 
-            double ArghAdjustedY = 0.55;
+            double ShipProfileNearKeelAdjustedY = 0.55;
 
-            double ArghYAdjustedY = 0.6;
+            double ShipProfileKeelAdjustedY = 0.6;
 
 
 
             // Subtracting 0.6 here cancels the largest offset below, so the deepest points land
             // exactly at the chosen depth. For example, 2 becomes 1.4, and 1.4 + 0.6 gives y -2.
-            YAxisMovedA = YAxisMovedA - ArghYAdjustedY;
+            YAxisMovedA = YAxisMovedA - ShipProfileKeelAdjustedY;
 
 
             ReturnPoints.Add(new MyPoints(ShipProfileStarts + 0.1, -(YAxisMovedA + ShipProfileStartsAdjustedY)));
             ReturnPoints.Add(new MyPoints(ShipProfileStarts + 0.2, -(YAxisMovedA + ShipProfileEndsAdjustedY)));
             ReturnPoints.Add(new MyPoints(ShipProfileStarts + 0.3, -(YAxisMovedA + ShipProfileStopsAdjustedY)));
-            ReturnPoints.Add(new MyPoints(ShipProfileStarts + 0.4, -(YAxisMovedA + ArghAdjustedY)));
-            ReturnPoints.Add(new MyPoints(ShipProfileStarts + 0.5, -(YAxisMovedA + ArghYAdjustedY)));
+            ReturnPoints.Add(new MyPoints(ShipProfileStarts + 0.4, -(YAxisMovedA + ShipProfileNearKeelAdjustedY)));
+            ReturnPoints.Add(new MyPoints(ShipProfileStarts + 0.5, -(YAxisMovedA + ShipProfileKeelAdjustedY)));
 
 
             //right
-            ReturnPoints.Add(new MyPoints(ShipProfileEndsX, -(YAxisMovedA + ArghYAdjustedY)));
+            ReturnPoints.Add(new MyPoints(ShipProfileEndsX, -(YAxisMovedA + ShipProfileKeelAdjustedY)));
             ReturnPoints.Add(new MyPoints(ShipProfileEndsX + 0.4, -(YAxisMovedA + ShipProfileStartsAdjustedY)));
             ReturnPoints.Add(new MyPoints(ShipProfileEndsX + 0.3, -(YAxisMovedA + ShipProfileEndsAdjustedY)));
             ReturnPoints.Add(new MyPoints(ShipProfileEndsX + 0.2, -(YAxisMovedA + ShipProfileStopsAdjustedY)));
-            ReturnPoints.Add(new MyPoints(ShipProfileEndsX + 0.1, -(YAxisMovedA + ArghAdjustedY)));
+            ReturnPoints.Add(new MyPoints(ShipProfileEndsX + 0.1, -(YAxisMovedA + ShipProfileNearKeelAdjustedY)));
 
             return ReturnPoints;
         }
