@@ -95,14 +95,13 @@ namespace WpfAppTest.Util
             // logged and the cover is built without it.
             try
             {
-                string world_folder = PublicFolder;
                 // The logo and legend files are found by plain concatenation of the public folder
                 // and this setting, so the setting must carry any separators needed between the
                 // parts.
                 string rootfolder = System.Configuration.ConfigurationManager.AppSettings["UKC_RootFolder"].ToString();
 
 
-                XImage CompanyLogo = XImage.FromFile(world_folder + rootfolder + "CompanyLogo.jpg");
+                XImage CompanyLogo = XImage.FromFile(PublicFolder + rootfolder + "CompanyLogo.jpg");
                 
                 // The logo is placed near the right edge by subtracting its pixel width plus 10
                 // from the page width.
@@ -865,20 +864,18 @@ namespace WpfAppTest.Util
                                         // legend.
                                         if (suffix.Equals("_D"))
                                         {
-                                            string world_folder = PublicFolder;
                                             string rootfolder = System.Configuration.ConfigurationManager.AppSettings["UKC_RootFolder"].ToString();
                                        
-                                            string PublicRoot = world_folder + rootfolder;
+                                            string PublicRoot = PublicFolder + rootfolder;
                                             PublicRootPath = PublicRoot + "LegendDayView.jpg";
                                         }
                                         else
                                         {
 
-                                            string world_folder =  PublicFolder;
                                             string rootfolder = System.Configuration.ConfigurationManager.AppSettings["UKC_RootFolder"].ToString();
                                         
 
-                                            string PublicRoot = world_folder + rootfolder;
+                                            string PublicRoot = PublicFolder + rootfolder;
                                             PublicRootPath = PublicRoot + "LegendNightView.jpg";
                                         }
                                         LegendImage = XImage.FromFile(PublicRootPath);
@@ -1046,7 +1043,7 @@ namespace WpfAppTest.Util
                                 string ya___6 = CriticalAreaDataTab.Rows[0]["MaxAirDraught"].ToString();
                                 // A non-empty air draught is shown with its unit; an empty value
                                 // shows " N/A".
-                                if (ya___6.ToString() != "")
+                                if (ya___6 != "")
                                 {
                                     ya___6 = " " + CriticalAreaDataTab.Rows[0]["MaxAirDraught"].ToString() + " [m]";
                                 }
