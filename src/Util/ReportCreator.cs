@@ -540,8 +540,8 @@ namespace WpfAppTest.Util
                                 tf.DrawString(VCB, fontTitleSiderMenu, mySoldBrush, ShipName_6, XStringFormats.TopLeft);
 
                                 XRect Unit_6 = new XRect(60 + 120 + 30, 270, 30, 10);
-                                string Trim = " [m]";
-                                tf.DrawString(Trim, fontTitleSiderMenu, mySoldBrush, Unit_6, XStringFormats.TopLeft);
+                                string VCBUnit = " [m]";
+                                tf.DrawString(VCBUnit, fontTitleSiderMenu, mySoldBrush, Unit_6, XStringFormats.TopLeft);
 
 
 
