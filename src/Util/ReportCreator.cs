@@ -897,8 +897,8 @@ namespace WpfAppTest.Util
                                 // The result fields below have no try block. A missing column
                                 // throws and stops the remaining pages, while a DBNull prints as
                                 // empty text.
-                                string ya = CriticalAreaDataTab.Rows[0]["ResultUKCReduction"].ToString();
-                                tf.DrawString(ya, fontSubTitle, XBrushes.Red, Unit_19, XStringFormats.TopLeft);
+                                string UKCReductionValue = CriticalAreaDataTab.Rows[0]["ResultUKCReduction"].ToString();
+                                tf.DrawString(UKCReductionValue, fontSubTitle, XBrushes.Red, Unit_19, XStringFormats.TopLeft);
 
 
                                 XRect Tit5 = new XRect(60, 580, 160, 10);
@@ -909,8 +909,8 @@ namespace WpfAppTest.Util
                                 tf.DrawString("Ship squat: ", fontTitleSiderMenu, mySoldBrush, Tit6, XStringFormats.TopLeft);
 
                                 XRect Unit_20 = new XRect(200, 590, 105, 10);
-                                string ya_ = CriticalAreaDataTab.Rows[0]["ResultUKCReductionShipSquat"].ToString();
-                                tf.DrawString(ya_, fontTitleSiderMenu, mySoldBrush, Unit_20, XStringFormats.TopLeft);
+                                string ShipSquatValue = CriticalAreaDataTab.Rows[0]["ResultUKCReductionShipSquat"].ToString();
+                                tf.DrawString(ShipSquatValue, fontTitleSiderMenu, mySoldBrush, Unit_20, XStringFormats.TopLeft);
 
 
 
@@ -918,8 +918,8 @@ namespace WpfAppTest.Util
                                 tf.DrawString("Heel due to turning: ", fontTitleSiderMenu, mySoldBrush, Tit7, XStringFormats.TopLeft);
 
                                 XRect Unit_21 = new XRect(200, 590 + 11, 105, 10);
-                                string ya__ = CriticalAreaDataTab.Rows[0]["ResultUKCReductionHeelTurning"].ToString();
-                                tf.DrawString(ya__, fontTitleSiderMenu, mySoldBrush, Unit_21, XStringFormats.TopLeft);
+                                string HeelTurningValue = CriticalAreaDataTab.Rows[0]["ResultUKCReductionHeelTurning"].ToString();
+                                tf.DrawString(HeelTurningValue, fontTitleSiderMenu, mySoldBrush, Unit_21, XStringFormats.TopLeft);
 
 
 
@@ -929,16 +929,16 @@ namespace WpfAppTest.Util
                                 tf.DrawString("Heel due to wind: ", fontTitleSiderMenu, mySoldBrush, Tit8, XStringFormats.TopLeft);
 
                                 XRect Unit_22 = new XRect(200, 590 + 11 + 11, 105, 10);
-                                string ya___ = CriticalAreaDataTab.Rows[0]["ResultUKCReductionHeelWind"].ToString();
-                                tf.DrawString(ya___, fontTitleSiderMenu, mySoldBrush, Unit_22, XStringFormats.TopLeft);
+                                string HeelWindValue = CriticalAreaDataTab.Rows[0]["ResultUKCReductionHeelWind"].ToString();
+                                tf.DrawString(HeelWindValue, fontTitleSiderMenu, mySoldBrush, Unit_22, XStringFormats.TopLeft);
 
 
                                 XRect Tit9 = new XRect(70, 590 + 11 + 11 + 11 , 160, 10);
                                 tf.DrawString("Response in waves: ", fontTitleSiderMenu, mySoldBrush, Tit9, XStringFormats.TopLeft);
 
                                 XRect Unit_23 = new XRect(200, 590 + 11 + 11 + 11, 105, 10);
-                                string ya___5 = CriticalAreaDataTab.Rows[0]["ResultUKCReductionWaves"].ToString();
-                                tf.DrawString(ya___5, fontTitleSiderMenu, mySoldBrush, Unit_23, XStringFormats.TopLeft);
+                                string WavesValue = CriticalAreaDataTab.Rows[0]["ResultUKCReductionWaves"].ToString();
+                                tf.DrawString(WavesValue, fontTitleSiderMenu, mySoldBrush, Unit_23, XStringFormats.TopLeft);
 
                                 
 
@@ -946,16 +946,16 @@ namespace WpfAppTest.Util
                                 tf.DrawString("List: ", fontTitleSiderMenu, mySoldBrush, Tit10, XStringFormats.TopLeft);
 
                                 XRect Unit_24 = new XRect(200, 590 + 11 + 11 + 11 + 11, 105, 10);
-                                string ya___4 = CriticalAreaDataTab.Rows[0]["ResultUKCReductionList"].ToString();
-                                tf.DrawString(ya___4, fontTitleSiderMenu, mySoldBrush, Unit_24, XStringFormats.TopLeft);
+                                string ListValue = CriticalAreaDataTab.Rows[0]["ResultUKCReductionList"].ToString();
+                                tf.DrawString(ListValue, fontTitleSiderMenu, mySoldBrush, Unit_24, XStringFormats.TopLeft);
 
 
                                 XRect Tit11 = new XRect(70, 590 + 11 + 11 + 11 + 11 + 11, 160, 10);
                                 tf.DrawString("Other UKC factors: ", fontTitleSiderMenu, mySoldBrush, Tit11, XStringFormats.TopLeft);
 
                                 XRect Unit_25 = new XRect(200, 590 + 11 + 11 + 11 + 11 + 11, 105, 10);
-                                string ya___3 = CriticalAreaDataTab.Rows[0]["ResultOtherFactors"].ToString();
-                                tf.DrawString(ya___3, fontTitleSiderMenu, mySoldBrush, Unit_25, XStringFormats.TopLeft);
+                                string OtherFactorsValue = CriticalAreaDataTab.Rows[0]["ResultOtherFactors"].ToString();
+                                tf.DrawString(OtherFactorsValue, fontTitleSiderMenu, mySoldBrush, Unit_25, XStringFormats.TopLeft);
 
 
 
@@ -995,8 +995,8 @@ namespace WpfAppTest.Util
                                     tf.DrawString("Max. allowed ship (water) speed: ", fontSubTitle, XBrushes.Red, Tit12, XStringFormats.TopLeft);
 
                                     XRect Unit_26 = new XRect(60 + 400, 570, 50, 10);
-                                    string ya___1 = CriticalAreaDataTab.Rows[0]["ResultMaxSpeed"].ToString();
-                                    tf.DrawString(ya___1, fontSubTitle, XBrushes.Red, Unit_26, XStringFormats.TopLeft);
+                                    string MaxSpeedValue = CriticalAreaDataTab.Rows[0]["ResultMaxSpeed"].ToString();
+                                    tf.DrawString(MaxSpeedValue, fontSubTitle, XBrushes.Red, Unit_26, XStringFormats.TopLeft);
                                  
 
 
@@ -1005,8 +1005,8 @@ namespace WpfAppTest.Util
                                     tf.DrawString("Max. squat is likely occur at: ", fontTitleSiderMenu, mySoldBrush, Tit13, XStringFormats.TopLeft);
 
                                     XRect Unit_27 = new XRect(60 + 400, 590, 50, 10);
-                                    string ya___2 = CriticalAreaDataTab.Rows[0]["ResultMaxSquatOccur"].ToString();
-                                    tf.DrawString(ya___2, fontTitleSiderMenu, mySoldBrush, Unit_27, XStringFormats.TopLeft);
+                                    string MaxSquatOccurValue = CriticalAreaDataTab.Rows[0]["ResultMaxSquatOccur"].ToString();
+                                    tf.DrawString(MaxSquatOccurValue, fontTitleSiderMenu, mySoldBrush, Unit_27, XStringFormats.TopLeft);
 
 
                                  
@@ -1017,42 +1017,42 @@ namespace WpfAppTest.Util
                                     tf.DrawString("Remaining under-keel clearance: ", fontTitleSiderMenu, mySoldBrush, Tit14, XStringFormats.TopLeft);
 
                                     XRect Unit_28 = new XRect(60 + 400, 590+11, 50, 10);
-                                    string ya___9 = CriticalAreaDataTab.Rows[0]["ResultRemainingUKC"].ToString();
-                                    tf.DrawString(ya___9, fontTitleSiderMenu, mySoldBrush, Unit_28, XStringFormats.TopLeft);
+                                    string RemainingUKCValue = CriticalAreaDataTab.Rows[0]["ResultRemainingUKC"].ToString();
+                                    tf.DrawString(RemainingUKCValue, fontTitleSiderMenu, mySoldBrush, Unit_28, XStringFormats.TopLeft);
 
                                    
                                     XRect Tit15 = new XRect(60 + 250, 590 + 11 + 11, 165, 10);
                                     tf.DrawString("Max. ship speed if meeting a ship: ", fontTitleSiderMenu, mySoldBrush, Tit15, XStringFormats.TopLeft);
 
                                     XRect Unit_29 = new XRect(60 + 400, 590 + 11 + 11, 50, 10);
-                                    string ya___10 = CriticalAreaDataTab.Rows[0]["ResultMaxShipSpeedPaasingShip"].ToString();
+                                    string MaxSpeedPassingShipValue = CriticalAreaDataTab.Rows[0]["ResultMaxShipSpeedPaasingShip"].ToString();
                                     // A leading ':' in the stored value is turned into a space.
                                     // Replace converts every ':' in the string, not only the first
                                     // one.
-                                    if (ya___10.StartsWith(":"))
+                                    if (MaxSpeedPassingShipValue.StartsWith(":"))
                                     {
-                                        ya___10 = ya___10.Replace(':',' ');
+                                        MaxSpeedPassingShipValue = MaxSpeedPassingShipValue.Replace(':',' ');
                                     }
-                                    tf.DrawString(ya___10, fontTitleSiderMenu, mySoldBrush, Unit_29, XStringFormats.TopLeft);
+                                    tf.DrawString(MaxSpeedPassingShipValue, fontTitleSiderMenu, mySoldBrush, Unit_29, XStringFormats.TopLeft);
                                   
 
                                 XRect Tit16 = new XRect(60 + 250, 590 + 11 + 11 + 14, 165, 10);
                                 tf.DrawString("Max air draught: ", fontSubTitle, XBrushes.Red, Tit16, XStringFormats.TopLeft);
 
                                 XRect Unit_30 = new XRect(60 + 400, 590 + 11 + 11 + 14, 50, 10);
-                                string ya___6 = CriticalAreaDataTab.Rows[0]["MaxAirDraught"].ToString();
+                                string MaxAirDraughtValue = CriticalAreaDataTab.Rows[0]["MaxAirDraught"].ToString();
                                 // A non-empty air draught is shown with its unit; an empty value
                                 // shows " N/A".
-                                if (ya___6 != "")
+                                if (MaxAirDraughtValue != "")
                                 {
-                                    ya___6 = " " + CriticalAreaDataTab.Rows[0]["MaxAirDraught"].ToString() + " [m]";
+                                    MaxAirDraughtValue = " " + CriticalAreaDataTab.Rows[0]["MaxAirDraught"].ToString() + " [m]";
                                 }
                                 else
                                 {
-                                    ya___6 = " N/A";
+                                    MaxAirDraughtValue = " N/A";
                                 }
 
-                                tf.DrawString(ya___6, fontSubTitle, XBrushes.Red, Unit_30, XStringFormats.TopLeft);
+                                tf.DrawString(MaxAirDraughtValue, fontSubTitle, XBrushes.Red, Unit_30, XStringFormats.TopLeft);
 
 
                                
@@ -1069,8 +1069,8 @@ namespace WpfAppTest.Util
                                             tf.DrawString("Min. required height of tide: ", fontSubTitle, XBrushes.Red, Tit17, XStringFormats.TopLeft);
 
                                             XRect Unit_31 = new XRect(60 + 400, 590 + 11 + 11 + 30, 50, 10);
-                                            string ya___7 = CriticalAreaDataTab.Rows[0]["ResultMinHtide"].ToString();
-                                            tf.DrawString(ya___7, fontSubTitle, XBrushes.Red, Unit_31, XStringFormats.TopLeft);
+                                            string MinHtideValue = CriticalAreaDataTab.Rows[0]["ResultMinHtide"].ToString();
+                                            tf.DrawString(MinHtideValue, fontSubTitle, XBrushes.Red, Unit_31, XStringFormats.TopLeft);
 
                                             
                                          
@@ -1084,18 +1084,18 @@ namespace WpfAppTest.Util
                                        tf.DrawString("Min. required height of tide: ", fontSubTitle, XBrushes.Red, Tit17, XStringFormats.TopLeft);
 
                                        XRect Unit_31 = new XRect(60 + 400, 590 + 11 + 11 + 30, 50, 10);
-                                       string ya___7 = CriticalAreaDataTab.Rows[0]["ResultMinHtide"].ToString();
-                                       tf.DrawString(ya___7, fontSubTitle, XBrushes.Red, Unit_31, XStringFormats.TopLeft);
+                                       string MinHtideValue = CriticalAreaDataTab.Rows[0]["ResultMinHtide"].ToString();
+                                       tf.DrawString(MinHtideValue, fontSubTitle, XBrushes.Red, Unit_31, XStringFormats.TopLeft);
 
                                        XRect Tit18 = new XRect(60 + 250, 590 + 11 + 11 + 46, 165, 10);
                                        tf.DrawString("Deepest permittable static draught: ", fontSubTitle, XBrushes.Red, Tit18, XStringFormats.TopLeft);
 
                                        XRect Unit_32 = new XRect(60 + 400, 590 + 11 + 11 + 46, 50, 10);
-                                       string ya___8 = CriticalAreaDataTab.Rows[0]["MaxDraughtRes"].ToString();
+                                       string MaxDraughtValue = CriticalAreaDataTab.Rows[0]["MaxDraughtRes"].ToString();
                                        // Only a single leading ':' is removed here, unlike the
                                        // speed field, which replaces colons.
-                                       if (ya___8.StartsWith(":")) ya___8 = ya___8.Substring(1, ya___8.Length - 1);
-                                       tf.DrawString(ya___8, fontSubTitle, XBrushes.Red, Unit_32, XStringFormats.TopLeft);
+                                       if (MaxDraughtValue.StartsWith(":")) MaxDraughtValue = MaxDraughtValue.Substring(1, MaxDraughtValue.Length - 1);
+                                       tf.DrawString(MaxDraughtValue, fontSubTitle, XBrushes.Red, Unit_32, XStringFormats.TopLeft);
 
                                     
                                 }
