@@ -491,14 +491,14 @@ namespace WpfAppTest.Util
                                 tf.DrawString("Cb: ", fontTitleSiderMenu, mySoldBrush, Menu_4, XStringFormats.TopLeft);
 
                                 XRect ShipName_4 = new XRect(60 + 120, 250, 30, 10);
-                                string tmpr = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
+                                string CB = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
                                     string tmp_r_ = CriticalAreaDataTab.Rows[0]["CB"].ToString();
-                                    if (!tmp_r_.Equals("")) tmpr = AuxClass.RightAlignTheNumber(tmp_r_, iRightAlignNumberFactor, SeperatorChar);
+                                    if (!tmp_r_.Equals("")) CB = AuxClass.RightAlignTheNumber(tmp_r_, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(tmpr, fontTitleSiderMenu, mySoldBrush, ShipName_4, XStringFormats.TopLeft);
+                                tf.DrawString(CB, fontTitleSiderMenu, mySoldBrush, ShipName_4, XStringFormats.TopLeft);
 
                                 XRect Unit_4 = new XRect(60 + 120 + 30, 250, 30, 10);
                                 string r_s___ = " [-]";
@@ -511,14 +511,14 @@ namespace WpfAppTest.Util
                                 tf.DrawString("VCG: ", fontTitleSiderMenu, mySoldBrush, Menu_5, XStringFormats.TopLeft);
 
                                 XRect ShipName_5 = new XRect(60 + 120, 260, 105, 10);
-                                string tmpa_ = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
+                                string VCG = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
                                     string tmp_r_s = CriticalAreaDataTab.Rows[0]["VCG"].ToString();
-                                    if (!tmp_r_s.Equals("")) tmpa_ = AuxClass.RightAlignTheNumber(tmp_r_s, iRightAlignNumberFactor, SeperatorChar);
+                                    if (!tmp_r_s.Equals("")) VCG = AuxClass.RightAlignTheNumber(tmp_r_s, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(tmpa_, fontTitleSiderMenu, mySoldBrush, ShipName_5, XStringFormats.TopLeft);
+                                tf.DrawString(VCG, fontTitleSiderMenu, mySoldBrush, ShipName_5, XStringFormats.TopLeft);
 
                                 XRect Unit_5 = new XRect(60 + 120 + 30, 260, 30, 10);
                                 string r_s_u = " [m]";
