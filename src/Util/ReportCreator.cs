@@ -251,8 +251,8 @@ namespace WpfAppTest.Util
                                 XRect MenuTitleRect = new XRect(50, 51, 115, 19);
                                 tf.DrawString(" UKC Critical Area: ", fontMainTitle, mySoldBrush, MenuTitleRect, XStringFormats.TopLeft);
 
-                                XRect ShipNameRect = new XRect(50 + 115, 51, 200, 19);
-                                tf.DrawString(VoyageRouteConditionDataTab.Rows[i]["ConditionPrettyName"].ToString(), FontContent, mySoldBrush, ShipNameRect, XStringFormats.TopLeft);
+                                XRect ValueRect = new XRect(50 + 115, 51, 200, 19);
+                                tf.DrawString(VoyageRouteConditionDataTab.Rows[i]["ConditionPrettyName"].ToString(), FontContent, mySoldBrush, ValueRect, XStringFormats.TopLeft);
 
                                 XRect CriticalALeaTypeRect = new XRect(50 + 115 + 200, 51, 75, 19);
                                 tf.DrawString(" Area Type: ", fontMainTitle, mySoldBrush, CriticalALeaTypeRect, XStringFormats.TopLeft);
@@ -283,7 +283,7 @@ namespace WpfAppTest.Util
                                 XRect MenuTitleRect2 = new XRect(60, 110, 140, 10);
                                 tf.DrawString("Estimated Time of Arrival: ", fontTitleSiderMenu, mySoldBrush, MenuTitleRect2, XStringFormats.TopLeft);
 
-                                XRect ShipNameRect2 = new XRect(60 + 120, 110, 105, 10);
+                                XRect ValueRect2 = new XRect(60 + 120, 110, 105, 10);
                                 // Each field starts as "N/A" and is replaced only when the column
                                 // yields a non-empty string. A missing column or any other
                                 // exception is swallowed and leaves the placeholder.
@@ -294,13 +294,13 @@ namespace WpfAppTest.Util
                                     if (!tmpa.Equals("")) a = tmpa;
                                 }
                                 catch (Exception exp){}
-                                tf.DrawString(a, fontTitleSiderMenu, mySoldBrush, ShipNameRect2, XStringFormats.TopLeft);
+                                tf.DrawString(a, fontTitleSiderMenu, mySoldBrush, ValueRect2, XStringFormats.TopLeft);
 
 
                                 XRect MenuTitleRect3 = new XRect(60, 120, 160, 10);
                                 tf.DrawString("Prepared by: ", fontTitleSiderMenu, mySoldBrush, MenuTitleRect3, XStringFormats.TopLeft);
 
-                                XRect ShipNameRect3 = new XRect(60 + 120, 120, 105, 10);
+                                XRect ValueRect3 = new XRect(60 + 120, 120, 105, 10);
                                 string b = "N/A";
                                 try
                                 {
@@ -308,12 +308,12 @@ namespace WpfAppTest.Util
                                     if (!tmpb.Equals("")) b = tmpb;
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(b, fontTitleSiderMenu, mySoldBrush, ShipNameRect3, XStringFormats.TopLeft);
+                                tf.DrawString(b, fontTitleSiderMenu, mySoldBrush, ValueRect3, XStringFormats.TopLeft);
 
                                 XRect MenuTitleRect4 = new XRect(60, 130, 160, 10);
                                 tf.DrawString("Approved by: ", fontTitleSiderMenu, mySoldBrush, MenuTitleRect4, XStringFormats.TopLeft);
 
-                                XRect ShipNameRect4 = new XRect(60 + 120, 130, 105, 10);
+                                XRect ValueRect4 = new XRect(60 + 120, 130, 105, 10);
                                 string c = "N/A";
                                 try
                                 {
@@ -321,7 +321,7 @@ namespace WpfAppTest.Util
                                     if (!tmpc.Equals("")) c = tmpc;
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(c, fontTitleSiderMenu, mySoldBrush, ShipNameRect4, XStringFormats.TopLeft);
+                                tf.DrawString(c, fontTitleSiderMenu, mySoldBrush, ValueRect4, XStringFormats.TopLeft);
 
 
                                 XRect Title1 = new XRect(60, 150, 160, 10);
@@ -334,7 +334,7 @@ namespace WpfAppTest.Util
                                 tf.DrawString("Length between Perpendiculars: ", fontTitleSiderMenu, mySoldBrush, Menu1, XStringFormats.TopLeft);
 
                                 
-                                XRect ShipName1 = new XRect(60 + 120, 160, 30, 10);
+                                XRect Value1 = new XRect(60 + 120, 160, 30, 10);
                                 string d = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -342,7 +342,7 @@ namespace WpfAppTest.Util
                                     if (!tmpd.Equals("")) d = AuxClass.RightAlignTheNumber(tmpd, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(d, fontTitleSiderMenu, mySoldBrush, ShipName1, XStringFormats.TopLeft);
+                                tf.DrawString(d, fontTitleSiderMenu, mySoldBrush, Value1, XStringFormats.TopLeft);
 
                                 XRect Unit1 = new XRect(60 + 120 + 30, 160, 30, 10);
                                 string d_s = " [m]";
@@ -353,7 +353,7 @@ namespace WpfAppTest.Util
                                 XRect Menu2 = new XRect(60, 170, 160, 10);
                                 tf.DrawString("Breadth moulded: ", fontTitleSiderMenu, mySoldBrush, Menu2, XStringFormats.TopLeft);
 
-                                XRect ShipName2 = new XRect(60 + 120, 170, 30, 10);
+                                XRect Value2 = new XRect(60 + 120, 170, 30, 10);
                                 // The placeholder is padded to the same width as the numbers so
                                 // that "N/A" lines up with them in the column.
                                 string d_ = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
@@ -363,7 +363,7 @@ namespace WpfAppTest.Util
                                     if (!tmp_d.Equals("")) d_ = AuxClass.RightAlignTheNumber(tmp_d, iRightAlignNumberFactor, SeperatorChar); 
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(d_, fontTitleSiderMenu, mySoldBrush, ShipName2, XStringFormats.TopLeft);
+                                tf.DrawString(d_, fontTitleSiderMenu, mySoldBrush, Value2, XStringFormats.TopLeft);
 
                                 XRect Unit2 = new XRect(60 + 120 + 30, 170, 30, 10);
                                 string d_s_ = " [m]";
@@ -374,7 +374,7 @@ namespace WpfAppTest.Util
                                 XRect Menu3 = new XRect(60, 180, 160, 10);
                                 tf.DrawString("Service Speed: ", fontTitleSiderMenu, mySoldBrush, Menu3, XStringFormats.TopLeft);
 
-                                XRect ShipName3 = new XRect(60 + 120, 180, 30, 10);
+                                XRect Value3 = new XRect(60 + 120, 180, 30, 10);
                                 string e = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -382,7 +382,7 @@ namespace WpfAppTest.Util
                                     if (!tmpe.Equals("")) e = AuxClass.RightAlignTheNumber(tmpe, iRightAlignNumberFactor, SeperatorChar); 
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(e, fontTitleSiderMenu, mySoldBrush, ShipName3, XStringFormats.TopLeft);
+                                tf.DrawString(e, fontTitleSiderMenu, mySoldBrush, Value3, XStringFormats.TopLeft);
 
                                 XRect Unit3 = new XRect(60 + 120 + 30, 180, 30, 10);
                                 string e_s = " [kts]";
@@ -395,7 +395,7 @@ namespace WpfAppTest.Util
                                 XRect Menu4 = new XRect(60, 190, 160, 10);
                                 tf.DrawString("Keel to Mast Measurement: ", fontTitleSiderMenu, mySoldBrush, Menu4, XStringFormats.TopLeft);
 
-                                XRect ShipName4 = new XRect(60 + 120, 190, 30, 10);
+                                XRect Value4 = new XRect(60 + 120, 190, 30, 10);
                                 string f = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -403,7 +403,7 @@ namespace WpfAppTest.Util
                                     if (!tmpf.Equals("")) f = AuxClass.RightAlignTheNumber(tmpf, iRightAlignNumberFactor, SeperatorChar); 
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(f, fontTitleSiderMenu, mySoldBrush, ShipName4, XStringFormats.TopLeft);
+                                tf.DrawString(f, fontTitleSiderMenu, mySoldBrush, Value4, XStringFormats.TopLeft);
 
                                 XRect Unit4 = new XRect(60 + 120 + 30, 190, 30, 10);
                                 string f_s = " [m]";
@@ -430,7 +430,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_1 = new XRect(60, 220, 160, 10);
                                 tf.DrawString("Draught at Fore Perpendicular: ", fontTitleSiderMenu, mySoldBrush, Menu_1, XStringFormats.TopLeft);
 
-                                XRect ShipName_1 = new XRect(60 + 120, 220, 30, 10);
+                                XRect Value_1 = new XRect(60 + 120, 220, 30, 10);
                                 string r = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -438,7 +438,7 @@ namespace WpfAppTest.Util
                                     if (!tmpg.Equals("")) r = AuxClass.RightAlignTheNumber(tmpg, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(r, fontTitleSiderMenu, mySoldBrush, ShipName_1, XStringFormats.TopLeft);
+                                tf.DrawString(r, fontTitleSiderMenu, mySoldBrush, Value_1, XStringFormats.TopLeft);
 
                                 XRect Unit_1 = new XRect(60 + 120 + 30, 220, 30, 10);
                                 string r_s = " [m]";
@@ -449,7 +449,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_2 = new XRect(60, 230, 160, 10);
                                 tf.DrawString("Draught at Midships: ", fontTitleSiderMenu, mySoldBrush, Menu_2, XStringFormats.TopLeft);
 
-                                XRect ShipName_2 = new XRect(60 + 120, 230, 30, 10);
+                                XRect Value_2 = new XRect(60 + 120, 230, 30, 10);
                                 string r_ = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -457,7 +457,7 @@ namespace WpfAppTest.Util
                                     if (!tmp_r.Equals("")) r_ = AuxClass.RightAlignTheNumber(tmp_r, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(r_, fontTitleSiderMenu, mySoldBrush, ShipName_2, XStringFormats.TopLeft);
+                                tf.DrawString(r_, fontTitleSiderMenu, mySoldBrush, Value_2, XStringFormats.TopLeft);
 
                                 XRect Unit_2 = new XRect(60 + 120 + 30, 230, 30, 10);
                                 string r_s_ = " [m]";
@@ -468,7 +468,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_3 = new XRect(60, 240, 160, 10);
                                 tf.DrawString("Draught at Aft Perpendicular: ", fontTitleSiderMenu, mySoldBrush, Menu_3, XStringFormats.TopLeft);
 
-                                XRect ShipName_3 = new XRect(60 + 120, 240, 30, 10);
+                                XRect Value_3 = new XRect(60 + 120, 240, 30, 10);
                                 string r___ = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -476,7 +476,7 @@ namespace WpfAppTest.Util
                                     if (!tmp_r__.Equals("")) r___ = AuxClass.RightAlignTheNumber(tmp_r__, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(r___, fontTitleSiderMenu, mySoldBrush, ShipName_3, XStringFormats.TopLeft);
+                                tf.DrawString(r___, fontTitleSiderMenu, mySoldBrush, Value_3, XStringFormats.TopLeft);
 
                                 XRect Unit_3 = new XRect(60 + 120 + 30, 240, 30, 10);
                                 string r_s__ = " [m]";
@@ -490,7 +490,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_4 = new XRect(60, 250, 160, 10);
                                 tf.DrawString("Cb: ", fontTitleSiderMenu, mySoldBrush, Menu_4, XStringFormats.TopLeft);
 
-                                XRect ShipName_4 = new XRect(60 + 120, 250, 30, 10);
+                                XRect Value_4 = new XRect(60 + 120, 250, 30, 10);
                                 string CB = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -498,7 +498,7 @@ namespace WpfAppTest.Util
                                     if (!tmp_r_.Equals("")) CB = AuxClass.RightAlignTheNumber(tmp_r_, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(CB, fontTitleSiderMenu, mySoldBrush, ShipName_4, XStringFormats.TopLeft);
+                                tf.DrawString(CB, fontTitleSiderMenu, mySoldBrush, Value_4, XStringFormats.TopLeft);
 
                                 XRect Unit_4 = new XRect(60 + 120 + 30, 250, 30, 10);
                                 string r_s___ = " [-]";
@@ -510,7 +510,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_5 = new XRect(60, 260, 160, 10);
                                 tf.DrawString("VCG: ", fontTitleSiderMenu, mySoldBrush, Menu_5, XStringFormats.TopLeft);
 
-                                XRect ShipName_5 = new XRect(60 + 120, 260, 105, 10);
+                                XRect Value_5 = new XRect(60 + 120, 260, 105, 10);
                                 string VCG = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -518,7 +518,7 @@ namespace WpfAppTest.Util
                                     if (!tmp_r_s.Equals("")) VCG = AuxClass.RightAlignTheNumber(tmp_r_s, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(VCG, fontTitleSiderMenu, mySoldBrush, ShipName_5, XStringFormats.TopLeft);
+                                tf.DrawString(VCG, fontTitleSiderMenu, mySoldBrush, Value_5, XStringFormats.TopLeft);
 
                                 XRect Unit_5 = new XRect(60 + 120 + 30, 260, 30, 10);
                                 string r_s_u = " [m]";
@@ -529,7 +529,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_6 = new XRect(60, 270, 160, 10);
                                 tf.DrawString("VCB: ", fontTitleSiderMenu, mySoldBrush, Menu_6, XStringFormats.TopLeft);
 
-                                XRect ShipName_6 = new XRect(60 + 120, 270, 30, 10);
+                                XRect Value_6 = new XRect(60 + 120, 270, 30, 10);
                                 string VCB = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -537,7 +537,7 @@ namespace WpfAppTest.Util
                                     if (!tmp_r_sv.Equals("")) VCB = AuxClass.RightAlignTheNumber(tmp_r_sv, iRightAlignNumberFactor, SeperatorChar); 
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(VCB, fontTitleSiderMenu, mySoldBrush, ShipName_6, XStringFormats.TopLeft);
+                                tf.DrawString(VCB, fontTitleSiderMenu, mySoldBrush, Value_6, XStringFormats.TopLeft);
 
                                 XRect Unit_6 = new XRect(60 + 120 + 30, 270, 30, 10);
                                 string VCBUnit = " [m]";
@@ -549,7 +549,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_7 = new XRect(60, 280, 160, 10);
                                 tf.DrawString("GMf: ", fontTitleSiderMenu, mySoldBrush, Menu_7, XStringFormats.TopLeft);
 
-                                XRect ShipName_7 = new XRect(60 + 120, 280, 30, 10);
+                                XRect Value_7 = new XRect(60 + 120, 280, 30, 10);
                                 string s = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -557,7 +557,7 @@ namespace WpfAppTest.Util
                                     if (!tmpdv.Equals("")) s = AuxClass.RightAlignTheNumber(tmpdv, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(s, fontTitleSiderMenu, mySoldBrush, ShipName_7, XStringFormats.TopLeft);
+                                tf.DrawString(s, fontTitleSiderMenu, mySoldBrush, Value_7, XStringFormats.TopLeft);
 
                                 XRect Unit_7 = new XRect(60 + 120 + 30, 280, 30, 10);
                                 string sUnit = " [m]";
@@ -570,7 +570,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_8 = new XRect(60+250, 120, 105, 10);
                                 tf.DrawString("Charted Depth: ", fontTitleSiderMenu, mySoldBrush, Menu_8, XStringFormats.TopLeft);
 
-                                XRect ShipName_8 = new XRect(60 + 360, 120, 30, 10);
+                                XRect Value_8 = new XRect(60 + 360, 120, 30, 10);
                                 string w = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -578,7 +578,7 @@ namespace WpfAppTest.Util
                                     if (!tmpw.Equals("")) w = AuxClass.RightAlignTheNumber(tmpw, iRightAlignNumberFactor, SeperatorChar); 
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(w, fontTitleSiderMenu, mySoldBrush, ShipName_8, XStringFormats.TopLeft);
+                                tf.DrawString(w, fontTitleSiderMenu, mySoldBrush, Value_8, XStringFormats.TopLeft);
 
                                 XRect Unit_8 = new XRect(60 + 360 + 30, 120, 30, 10);
                                 string w_s = " [m]";
@@ -589,7 +589,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_9 = new XRect(60 + 250, 130, 105, 10);
                                 tf.DrawString("Height of Tide: ", fontTitleSiderMenu, mySoldBrush, Menu_9, XStringFormats.TopLeft);
 
-                                XRect ShipName_9 = new XRect(60 + 360, 130, 30, 10);
+                                XRect Value_9 = new XRect(60 + 360, 130, 30, 10);
                                 string t = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -597,7 +597,7 @@ namespace WpfAppTest.Util
                                     if (!tmpt.Equals("")) t = AuxClass.RightAlignTheNumber(tmpt, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(t, fontTitleSiderMenu, mySoldBrush, ShipName_9, XStringFormats.TopLeft);
+                                tf.DrawString(t, fontTitleSiderMenu, mySoldBrush, Value_9, XStringFormats.TopLeft);
 
                                 XRect Unit_9 = new XRect(60+360+30, 130, 30, 10);
                                 string w_s_ = " [m]";
@@ -607,7 +607,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_10 = new XRect(60 + 250, 140, 105, 10);
                                 tf.DrawString("Sea Water Density: ", fontTitleSiderMenu, mySoldBrush, Menu_10, XStringFormats.TopLeft);
 
-                                XRect ShipName_10 = new XRect(60 + 360, 140, 30, 10);
+                                XRect Value_10 = new XRect(60 + 360, 140, 30, 10);
                                 // This local y hides nothing outside the method, but it is
                                 // unrelated to the y parameter used on the cover page.
                                 string y = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
@@ -617,7 +617,7 @@ namespace WpfAppTest.Util
                                     if (!tmpy.Equals("")) y = AuxClass.RightAlignTheNumber(tmpy, iRightAlignNumberFactor, SeperatorChar); 
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(y, fontTitleSiderMenu, mySoldBrush, ShipName_10, XStringFormats.TopLeft);
+                                tf.DrawString(y, fontTitleSiderMenu, mySoldBrush, Value_10, XStringFormats.TopLeft);
 
                                 
                                 XRect Unit_10 = new XRect(60 + 360 + 30, 140, 30, 10);
@@ -630,7 +630,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_11 = new XRect(60 + 250, 160, 105, 10);
                                 tf.DrawString("UKC Safety Margin: ", fontTitleBold, mySoldBrush, Menu_11, XStringFormats.TopLeft);
 
-                                XRect ShipName_11 = new XRect(60 + 360, 160, 30, 10);
+                                XRect Value_11 = new XRect(60 + 360, 160, 30, 10);
                                 string z = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -638,7 +638,7 @@ namespace WpfAppTest.Util
                                     if (!tmpz.Equals("")) z = AuxClass.RightAlignTheNumber(tmpz, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(z, fontTitleSiderMenu, mySoldBrush, ShipName_11, XStringFormats.TopLeft);
+                                tf.DrawString(z, fontTitleSiderMenu, mySoldBrush, Value_11, XStringFormats.TopLeft);
 
 
                                 XRect Unit_11 = new XRect(60 + 360 + 30, 160, 30, 10);
@@ -650,7 +650,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_12 = new XRect(60 + 250, 170, 105, 10);
                                 tf.DrawString("CATZOC is included: ", fontTitleSiderMenu, mySoldBrush, Menu_12, XStringFormats.TopLeft);
 
-                                XRect ShipName_12 = new XRect(60 + 370, 170, 30, 10);
+                                XRect Value_12 = new XRect(60 + 370, 170, 30, 10);
                                 // The placeholder stays only if the value cannot be cast to
                                 // Boolean, for example a DBNull. Otherwise the field shows Yes or
                                 // No.
@@ -664,7 +664,7 @@ namespace WpfAppTest.Util
                                     else z_ = "No";
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(z_, fontTitleSiderMenu, mySoldBrush, ShipName_12, XStringFormats.TopLeft);
+                                tf.DrawString(z_, fontTitleSiderMenu, mySoldBrush, Value_12, XStringFormats.TopLeft);
 
 
 
@@ -672,7 +672,7 @@ namespace WpfAppTest.Util
                                 XRect Tit3 = new XRect(60 + 250, 210, 105, 10);
                                 tf.DrawString("Heel *) due to Turning:", fontTitleSiderMenu, mySoldBrush, Tit3, XStringFormats.TopLeft);
 
-                                XRect ShipName_14 = new XRect(60 + 360, 210, 30, 10);
+                                XRect Value_14 = new XRect(60 + 360, 210, 30, 10);
                                 string za = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -680,7 +680,7 @@ namespace WpfAppTest.Util
                                     if (!tmpaa.Equals("")) za = AuxClass.RightAlignTheNumber(tmpaa, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(za, fontTitleSiderMenu, mySoldBrush, ShipName_14, XStringFormats.TopLeft);
+                                tf.DrawString(za, fontTitleSiderMenu, mySoldBrush, Value_14, XStringFormats.TopLeft);
 
                                 XRect Unit_14 = new XRect(60 + 360 + 30, 210, 30, 10);
                                 string z_s = " [deg]";
@@ -692,7 +692,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_13 = new XRect(60 + 250, 220, 105, 10);
                                 tf.DrawString("Heel *) due to Wind: ", fontTitleSiderMenu, mySoldBrush, Menu_13, XStringFormats.TopLeft);
 
-                                XRect ShipName_13 = new XRect(60 + 360, 220, 30, 10);
+                                XRect Value_13 = new XRect(60 + 360, 220, 30, 10);
                                 string z__ = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -700,7 +700,7 @@ namespace WpfAppTest.Util
                                     if (!tmpbb.Equals("")) z__ = AuxClass.RightAlignTheNumber(tmpbb, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(z__, fontTitleSiderMenu, mySoldBrush, ShipName_13, XStringFormats.TopLeft);
+                                tf.DrawString(z__, fontTitleSiderMenu, mySoldBrush, Value_13, XStringFormats.TopLeft);
 
                                 XRect Unit_13 = new XRect(60 + 360 + 30, 220, 30, 10);
                                 string z_s_ = " [deg]";
@@ -714,7 +714,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_14 = new XRect(60 + 250, 230, 105, 10);
                                 tf.DrawString("Heave/Pitch amplitude: ", fontTitleSiderMenu, mySoldBrush, Menu_14, XStringFormats.TopLeft);
 
-                                XRect ShipName_15 = new XRect(60 + 360, 230, 30, 10);
+                                XRect Value_15 = new XRect(60 + 360, 230, 30, 10);
                                 string zb = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -722,7 +722,7 @@ namespace WpfAppTest.Util
                                     if (!tmpcc.Equals("")) zb = AuxClass.RightAlignTheNumber(tmpcc, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(zb, fontTitleSiderMenu, mySoldBrush, ShipName_15, XStringFormats.TopLeft);
+                                tf.DrawString(zb, fontTitleSiderMenu, mySoldBrush, Value_15, XStringFormats.TopLeft);
 
                                 XRect Unit_15 = new XRect(60 + 360 + 30, 230, 30, 10);
                                 string zb_unit = " [m]";
@@ -734,7 +734,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_15 = new XRect(60 + 250, 240, 105, 10);
                                 tf.DrawString("Roll amplitude: ", fontTitleSiderMenu, mySoldBrush, Menu_15, XStringFormats.TopLeft);
 
-                                XRect ShipName_16 = new XRect(60 + 360, 240, 30, 10);
+                                XRect Value_16 = new XRect(60 + 360, 240, 30, 10);
                                 string zc = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -742,7 +742,7 @@ namespace WpfAppTest.Util
                                     if (!tmpdd.Equals("")) zc = AuxClass.RightAlignTheNumber(tmpdd, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(zc, fontTitleSiderMenu, mySoldBrush, ShipName_16, XStringFormats.TopLeft);
+                                tf.DrawString(zc, fontTitleSiderMenu, mySoldBrush, Value_16, XStringFormats.TopLeft);
 
                                 XRect Unit_16 = new XRect(60 + 360 + 30, 240, 30, 10);
                                 string zc_unit = " [deg]";
@@ -754,7 +754,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_16 = new XRect(60 + 250, 250, 105, 10);
                                 tf.DrawString("List *): ", fontTitleSiderMenu, mySoldBrush, Menu_16, XStringFormats.TopLeft);
 
-                                XRect ShipName_17 = new XRect(60 + 360, 250, 30, 10);
+                                XRect Value_17 = new XRect(60 + 360, 250, 30, 10);
                                 string zd = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -762,7 +762,7 @@ namespace WpfAppTest.Util
                                     if (!tmpee.Equals("")) zd = AuxClass.RightAlignTheNumber(tmpee, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(zd, fontTitleSiderMenu, mySoldBrush, ShipName_17, XStringFormats.TopLeft);
+                                tf.DrawString(zd, fontTitleSiderMenu, mySoldBrush, Value_17, XStringFormats.TopLeft);
 
                                 XRect Unit_17 = new XRect(60 + 360 + 30, 250, 30, 10);
                                 string zd_unit = " [deg]";
@@ -774,7 +774,7 @@ namespace WpfAppTest.Util
                                 XRect Menu_17 = new XRect(60 + 250, 260, 105, 10);
                                 tf.DrawString("Other UKC factors: ", fontTitleSiderMenu, mySoldBrush, Menu_17, XStringFormats.TopLeft);
 
-                                XRect ShipName_18 = new XRect(60 + 360, 260, 30, 10);
+                                XRect Value_18 = new XRect(60 + 360, 260, 30, 10);
                                 string ze = AuxClass.AddBlankFromLeft("N/A", iRightAlignNumberFactor);
                                 try
                                 {
@@ -782,7 +782,7 @@ namespace WpfAppTest.Util
                                     if (!tmpff.Equals("")) ze = AuxClass.RightAlignTheNumber(tmpff, iRightAlignNumberFactor, SeperatorChar);
                                 }
                                 catch (Exception exp) { }
-                                tf.DrawString(ze, fontTitleSiderMenu, mySoldBrush, ShipName_18, XStringFormats.TopLeft);
+                                tf.DrawString(ze, fontTitleSiderMenu, mySoldBrush, Value_18, XStringFormats.TopLeft);
 
                                 XRect Unit_18 = new XRect(60 + 360 + 30, 260, 30, 10);
                                 string ze_unit = " [m]";
