@@ -67,7 +67,7 @@ namespace WpfAppTest.Util
         /// </summary>
         public static char ReturnSeperatorChar()
         {
-            char Seperator = new Char {};
+            char Seperator;
             char.TryParse(1.5.ToString().Substring(1, 1), out Seperator);
             return Seperator;
         }
