@@ -1298,7 +1298,7 @@ namespace WpfAppTest.Util
                     
                     // Rows start at y = 90 on the first list page, since each row first advances
                     // the height by 20.
-                    double iListHeigth = 70;
+                    double dListHeight = 70;
 
                     // create UKC critical list
                      for (int i = 0; i < iVoyageRouteConditionCount; i++)
@@ -1313,10 +1313,10 @@ namespace WpfAppTest.Util
 
                              // Rows are spaced 20 points apart. With 35 rows on the first page,
                              // the last row sits at y = 770.
-                             iListHeigth += 20;
+                             dListHeight += 20;
 
 
-                             XRect UKCCriticalArea = new XRect(50, iListHeigth, page.Width - 100, dFieldHeight - 3);
+                             XRect UKCCriticalArea = new XRect(50, dListHeight, page.Width - 100, dFieldHeight - 3);
 
                              // Rows alternate white and light-gray backgrounds by item index.
                              if (i % 2 == 0)
@@ -1335,7 +1335,7 @@ namespace WpfAppTest.Util
 
 
 
-                             XRect UKCCriticalAreaPgIndex = new XRect(page.Width - 80, iListHeigth, 30, dFieldHeight - 3);
+                             XRect UKCCriticalAreaPgIndex = new XRect(page.Width - 80, dListHeight, 30, dFieldHeight - 3);
                              if (i % 2 == 0)
                              {
                                  gfx.DrawRectangle(XBrushes.White, UKCCriticalAreaPgIndex);
@@ -1347,8 +1347,8 @@ namespace WpfAppTest.Util
 
                              // The page reference is computed from the counter value after the
                              // first list page's footer, so continuation footers do not shift it.
-                             int dPageIndex = i + iFirstDetailPage;
-                             tf.DrawString(AuxClass.RightAlignTheNumber(dPageIndex, iRightAlignNumberFactor), fonttitle, mySoldBrush, UKCCriticalAreaPgIndex, XStringFormats.TopLeft);
+                             int iPageIndex = i + iFirstDetailPage;
+                             tf.DrawString(AuxClass.RightAlignTheNumber(iPageIndex, iRightAlignNumberFactor), fonttitle, mySoldBrush, UKCCriticalAreaPgIndex, XStringFormats.TopLeft);
                          }
                              else
                              {
@@ -1360,13 +1360,13 @@ namespace WpfAppTest.Util
 
                                  // Continuation pages start their rows at y = 70, 20 points higher
                                  // than the first page.
-                                 iListHeigth = 50;
+                                 dListHeight = 50;
                                  int iCurrentIndex = i + 1;
 
-                                 iListHeigth += 20;
+                                 dListHeight += 20;
 
 
-                                 XRect UKCCriticalArea = new XRect(50, iListHeigth, page.Width - 100, dFieldHeight - 3);
+                                 XRect UKCCriticalArea = new XRect(50, dListHeight, page.Width - 100, dFieldHeight - 3);
 
                                  if (i % 2 == 0)
                                  {
@@ -1383,7 +1383,7 @@ namespace WpfAppTest.Util
 
 
 
-                                 XRect UKCCriticalAreaPgIndex = new XRect(page.Width - 80, iListHeigth, 30, dFieldHeight - 3);
+                                 XRect UKCCriticalAreaPgIndex = new XRect(page.Width - 80, dListHeight, 30, dFieldHeight - 3);
                                  if (i % 2 == 0)
                                  {
                                      gfx.DrawRectangle(XBrushes.White, UKCCriticalAreaPgIndex);
@@ -1393,9 +1393,9 @@ namespace WpfAppTest.Util
                                      gfx.DrawRectangle(XBrushes.LightGray, UKCCriticalAreaPgIndex);
                                  }
 
-                                 int dPageIndex = i + iFirstDetailPage;
+                                 int iPageIndex = i + iFirstDetailPage;
 
-                                 tf.DrawString(AuxClass.RightAlignTheNumber(dPageIndex, iRightAlignNumberFactor), fonttitle, mySoldBrush, UKCCriticalAreaPgIndex, XStringFormats.TopLeft);
+                                 tf.DrawString(AuxClass.RightAlignTheNumber(iPageIndex, iRightAlignNumberFactor), fonttitle, mySoldBrush, UKCCriticalAreaPgIndex, XStringFormats.TopLeft);
 
                             // Always true in this branch, so every continuation page gets a
                             // footer, which increments the shared page counter.
