@@ -254,15 +254,15 @@ namespace WpfAppTest.Util
                                 XRect ValueRect = new XRect(50 + 115, 51, 200, 19);
                                 tf.DrawString(VoyageRouteConditionDataTab.Rows[i]["ConditionPrettyName"].ToString(), FontContent, mySoldBrush, ValueRect, XStringFormats.TopLeft);
 
-                                XRect CriticalALeaTypeRect = new XRect(50 + 115 + 200, 51, 75, 19);
-                                tf.DrawString(" Area Type: ", fontMainTitle, mySoldBrush, CriticalALeaTypeRect, XStringFormats.TopLeft);
+                                XRect CriticalAreaTypeRect = new XRect(50 + 115 + 200, 51, 75, 19);
+                                tf.DrawString(" Area Type: ", fontMainTitle, mySoldBrush, CriticalAreaTypeRect, XStringFormats.TopLeft);
 
 
-                                XRect CriticalALeaValueRect = new XRect(50 + 115 + 200 + 75, 51, 105, 19);
+                                XRect CriticalAreaValueRect = new XRect(50 + 115 + 200 + 75, 51, 105, 19);
                                 // This access has no local try block, so an empty area table ends
                                 // the page loop here.
                                 string AreaTypeValue = CriticalAreaDataTab.Rows[0]["AreaType"].ToString();
-                                tf.DrawString(AreaTypeValue , FontContent, mySoldBrush, CriticalALeaValueRect, XStringFormats.TopLeft);
+                                tf.DrawString(AreaTypeValue , FontContent, mySoldBrush, CriticalAreaValueRect, XStringFormats.TopLeft);
 
 
                                 //----------------(Input data)
@@ -1186,11 +1186,11 @@ namespace WpfAppTest.Util
 
                 //Call sign
 
-                XRect ShipVoyageInfoCallToNamber = new XRect(leftsidePos, topSidePos + FrontPagetImage.PixelHeight + dHeightDisplacement, 100, dFieldHeight);
-                tf.DrawString("Call Sign ", fontContent, mySoldBrush, ShipVoyageInfoCallToNamber, XStringFormats.TopLeft);
-                XRect ShipVoyageInfoCallToNamberValue = new XRect(leftsidePos + 100, topSidePos + FrontPagetImage.PixelHeight + dHeightDisplacement, (FrontPagetImage.PixelWidth - 100), dFieldHeight);
+                XRect ShipVoyageInfoCallSignTitle = new XRect(leftsidePos, topSidePos + FrontPagetImage.PixelHeight + dHeightDisplacement, 100, dFieldHeight);
+                tf.DrawString("Call Sign ", fontContent, mySoldBrush, ShipVoyageInfoCallSignTitle, XStringFormats.TopLeft);
+                XRect ShipVoyageInfoCallSignValue = new XRect(leftsidePos + 100, topSidePos + FrontPagetImage.PixelHeight + dHeightDisplacement, (FrontPagetImage.PixelWidth - 100), dFieldHeight);
                 string CallSign = VoyageRouteDataTab.Rows[0]["CallSign"].ToString();
-                tf.DrawString("      :      " + CallSign, fontContent, mySoldBrush, ShipVoyageInfoCallToNamberValue, XStringFormats.TopLeft);
+                tf.DrawString("      :      " + CallSign, fontContent, mySoldBrush, ShipVoyageInfoCallSignValue, XStringFormats.TopLeft);
                 dHeightDisplacement += (dHeightDispalcementConstant);
 
 
