@@ -1229,8 +1229,8 @@ namespace WpfAppTest.Util
                 XRect ShipInstantInfoPrearedByTitle = new XRect(leftsidePos, (double)page.Height - 130, 150, dFieldHeight);
                 tf.DrawString("Prepared by ", fontContent, mySoldBrush, ShipInstantInfoPrearedByTitle, XStringFormats.TopLeft);
                 // The "Approved by" field mirrors the left margin from the right edge of the page.
-                XRect ShipInstantInfoPrearedByValue = new XRect((double)page.Width-(leftsidePos + 150), (double)page.Height - 130, (FrontPagetImage.PixelWidth - 150), dFieldHeight);
-                tf.DrawString("             Approved by", fontContent, mySoldBrush, ShipInstantInfoPrearedByValue, XStringFormats.TopLeft);
+                XRect ShipInstantInfoApprovedByTitle = new XRect((double)page.Width-(leftsidePos + 150), (double)page.Height - 130, (FrontPagetImage.PixelWidth - 150), dFieldHeight);
+                tf.DrawString("             Approved by", fontContent, mySoldBrush, ShipInstantInfoApprovedByTitle, XStringFormats.TopLeft);
 
                 dHeightDisplacement += (dHeightDispalcementConstant);
                 dHeightDisplacement += (dHeightDispalcementConstant);
@@ -1238,8 +1238,8 @@ namespace WpfAppTest.Util
                 // Prepared by Sign
                 XRect ShipInstantInfoPrearedByTitle2 = new XRect(leftsidePos, (double)page.Height - 100, 150, dFieldHeight);
                 tf.DrawString("____________", fontContent, mySoldBrush, ShipInstantInfoPrearedByTitle2, XStringFormats.TopLeft);
-                XRect ShipInstantInfoPreparedByValue2 = new XRect((double)page.Width - (leftsidePos + 150), (double)page.Height - 100, (FrontPagetImage.PixelWidth - 150), dFieldHeight);
-                tf.DrawString("             ____________", fontContent, mySoldBrush, ShipInstantInfoPreparedByValue2, XStringFormats.TopLeft);
+                XRect ShipInstantInfoApprovedByTitle2 = new XRect((double)page.Width - (leftsidePos + 150), (double)page.Height - 100, (FrontPagetImage.PixelWidth - 150), dFieldHeight);
+                tf.DrawString("             ____________", fontContent, mySoldBrush, ShipInstantInfoApprovedByTitle2, XStringFormats.TopLeft);
 
 
             }
