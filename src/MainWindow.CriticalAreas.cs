@@ -538,11 +538,7 @@ namespace WpfAppTest {
 
 				CriticalAreaTableAdapter da = new CriticalAreaTableAdapter();
 				int result = da.Update(myDataSet.CriticalArea);
-			} catch (System.Data.SqlServerCe.SqlCeException ex) {
-				logUtil.AddLog("UpdateCriticalArea(" + Teller + "," + ShowMessage + ").", this.GetType().Name, ex);
-				Microsoft.Windows.Controls.MessageBox.Show("The UKC Critical Area was not saved.\r\n" + ex.Message, "UKC Manager", MessageBoxButton.OK, MessageBoxImage.Error);
-				return;
-			} catch (System.Data.StrongTypingException ex) {
+			} catch (Exception ex) when (ex is System.Data.SqlServerCe.SqlCeException || ex is System.Data.StrongTypingException) {
 				logUtil.AddLog("UpdateCriticalArea(" + Teller + "," + ShowMessage + ").", this.GetType().Name, ex);
 				Microsoft.Windows.Controls.MessageBox.Show("The UKC Critical Area was not saved.\r\n" + ex.Message, "UKC Manager", MessageBoxButton.OK, MessageBoxImage.Error);
 				return;
